@@ -1,0 +1,403 @@
+using System;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using System.Data.OracleClient;
+
+namespace MT0214
+{
+	public partial class mFrmMT0214 : System.Windows.Forms.Form
+	{
+		private void CntFP_cntFkey_Down(int e)
+		{
+			mFrmRptPrint DispFrm = new mFrmRptPrint();
+			ModMT0214_Main.gcntFP = this.CntFP;
+			this.CntFP.mcntFPintPbar[1] = 0;
+			this.CntFP.cntsubFP_Disp(6);
+			this.CntFP.mcntFPstrMsg = "";
+			this.CntFP.cntsubFP_Disp(5);
+			
+			//** 終了 **
+			if (e == 1) {
+				this.Close();
+				//** 再検索 **
+			} else if (e == 3) {
+				sub画面初期化();
+                //小計
+            } else if (e == 5) {
+
+                if (mblnERR_On == true)
+                {
+                    //エラーメッセージなどがセットされていた場合
+                    //メッセージ取得
+                    var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+
+                    if (CS0014LOGIC_MSG.FncGET_MSG(17, 17) == true)
+                    {
+                        this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
+                    }
+                    CS0014LOGIC_MSG = null;
+                    this.CntFP.cntsubFP_Disp(5);
+                }
+                else
+                {
+                    if (this.rbn1_1.Checked == true)
+                    {
+                        ModMT0214_Main.gintRbnFlag = 1;
+                    }
+                    else if (this.rbn2_1.Checked == true)
+                    {
+                        ModMT0214_Main.gintRbnFlag = 2;
+                    }
+                    else if (this.rbn3_1.Checked == true)
+                    {
+                        ModMT0214_Main.gintRbnFlag = 3;
+                    }
+                    else if (this.rbn4_1.Checked == true)
+                    {
+                        ModMT0214_Main.gintRbnFlag = 4;
+                    }
+
+                    subSearch_Syori();
+                    if (mdecRec_Cnt > 0)
+                    {
+                        ModMT0214_Main.gintPrintType = 1;
+                        //報告書印刷＆閉じる
+                        DispFrm.ShowDialog();
+                        DispFrm = null;
+                    }
+                }
+                //明細当日
+            } else if (e == 6) {
+
+                if (mblnERR_On == true)
+                {
+                    //エラーメッセージなどがセットされていた場合
+                    //メッセージ取得
+                    var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+
+                    if (CS0014LOGIC_MSG.FncGET_MSG(17, 17) == true)
+                    {
+                        this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
+                    }
+                    CS0014LOGIC_MSG = null;
+                    this.CntFP.cntsubFP_Disp(5);
+                }
+                else
+                {
+                    if (this.rbn1_1.Checked == true)
+                    {
+                        ModMT0214_Main.gintRbnFlag = 1;
+                    }
+                    else if (this.rbn2_1.Checked == true)
+                    {
+                        ModMT0214_Main.gintRbnFlag = 2;
+                    }
+                    else if (this.rbn3_1.Checked == true)
+                    {
+                        ModMT0214_Main.gintRbnFlag = 3;
+                    }
+                    else if (this.rbn4_1.Checked == true)
+                    {
+                        ModMT0214_Main.gintRbnFlag = 4;
+                    }
+
+                    subSearch_Syori();
+                    if (mdecRec_Cnt > 0)
+                    {
+                        ModMT0214_Main.gintPrintType = 2;
+                        //報告書印刷＆閉じる
+                        DispFrm.ShowDialog();
+                        DispFrm = null;
+                    }
+                }
+                //ＰＤＦ出力
+            } else if (e == 7) {
+
+                if (mblnERR_On == true)
+                {
+                    //エラーメッセージなどがセットされていた場合
+                    //メッセージ取得
+                    var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+
+                    if (CS0014LOGIC_MSG.FncGET_MSG(17, 17) == true)
+                    {
+                        this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
+                    }
+                    CS0014LOGIC_MSG = null;
+                    this.CntFP.cntsubFP_Disp(5);
+                }
+                else
+                {
+                    if (this.rbn1_1.Checked == true)
+                    {
+                        ModMT0214_Main.gintRbnFlag = 1;
+                    }
+                    else if (this.rbn2_1.Checked == true)
+                    {
+                        ModMT0214_Main.gintRbnFlag = 2;
+                    }
+                    else if (this.rbn3_1.Checked == true)
+                    {
+                        ModMT0214_Main.gintRbnFlag = 3;
+                    }
+                    else if (this.rbn4_1.Checked == true)
+                    {
+                        ModMT0214_Main.gintRbnFlag = 4;
+                    }
+
+                    subSearch_Syori();
+                    if (mdecRec_Cnt > 0)
+                    {
+                        var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+
+                        if (CS0014LOGIC_MSG.FncGET_MSG(28, 28) == true)
+                        {
+                            this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
+                        }
+                        CS0014LOGIC_MSG = null;
+                        this.CntFP.cntsubFP_Disp(5);
+
+                        int iPDF;
+                        iPDF = subPDFFile_Out();
+                        if (iPDF == 0)
+                        {
+                            ModMT0214_Main.gintPrintType = 3;
+                            //報告書印刷＆閉じる
+                            DispFrm.ShowDialog();
+                            DispFrm = null;
+                        }
+                    }
+                    else
+                    {
+                        //対象データが無い場合
+                        var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+                        this.CntFP.mcntFPstrMsg = "";
+
+                        CS0014LOGIC_MSG = null;
+                        this.CntFP.cntsubFP_Disp(5);
+                    }
+                }
+            } else if (e == 8) {
+
+                if (mblnERR_On == true)
+                {
+                    //エラーメッセージなどがセットされていた場合
+                    //メッセージ取得
+                    var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+
+                    if (CS0014LOGIC_MSG.FncGET_MSG(17, 17) == true)
+                    {
+                        this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
+                    }
+                    CS0014LOGIC_MSG = null;
+                    this.CntFP.cntsubFP_Disp(5);
+                }
+                else
+                {
+                    if (this.rbn1_1.Checked == true)
+                    {
+                        ModMT0214_Main.gintRbnFlag = 1;
+                    }
+                    else if (this.rbn2_1.Checked == true)
+                    {
+                        ModMT0214_Main.gintRbnFlag = 2;
+                    }
+                    else if (this.rbn3_1.Checked == true)
+                    {
+                        ModMT0214_Main.gintRbnFlag = 3;
+                    }
+                    else if (this.rbn4_1.Checked == true)
+                    {
+                        ModMT0214_Main.gintRbnFlag = 4;
+                    }
+
+                    subSearch_Syori();
+                    if (mdecRec_Cnt > 0)
+                    {
+                        //ＣＳＶ書出処理
+
+                        subＣＳＶ書出処理();
+                    }
+                    else
+                    {
+                        //対象データが無い場合
+                        this.CntFP.mcntFPstrMsg = "";
+                        this.CntFP.cntsubFP_Disp(5);
+                    }
+                }
+            }
+			e = 0;
+		}
+		
+		private void subSearch_Syori()
+		{
+			if (fcGet_Exec() == true) {
+				subChangeState(1);
+			} else {
+				mdecRec_Cnt = 0;
+			}
+		}
+		
+		private int subPDFFile_Out()
+		{
+			//PDF書出し処理
+			ModMT0214_Main.gobjCommDB.mstrCSV_Write_Title = Strings.Replace(ModMT0214_Main.gHeaderTitle, "　", "", 1, -1, CompareMethod.Binary) + "ＰＤＦ書出し";
+            ModMT0214_Main.gobjCommDB.mstrCSV_Write_Path = ModMT0214_Main.gstrIniPDF_PATH;
+            ModMT0214_Main.gobjCommDB.mstrCSV_Write_Name = Strings.Replace(ModMT0214_Main.gHeaderTitle, "　", "", 1, -1, CompareMethod.Binary) + "_" + ModMT0214_Main.gstrPGMID + ".PDF";
+			ModMT0214_Main.gobjCommDB.mstrCSV_Write_Filter = "PDFファイル(*.pdf)|*.PDF";
+			ModMT0214_Main.gobjCommDB.mstrCSV_Write_Filter_Chk = ".PDF";
+			ModMT0214_Main.gobjCommDB.pfcCSV_Write_Main();
+			
+			string strFName = ModMT0214_Main.gobjCommDB.mstrCSV_Write_File_Name;
+			int intChk = ModMT0214_Main.gobjCommDB.mintCSV_Write_Status;
+			
+			if (intChk == 0) {
+				
+				var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+
+				if (CS0014LOGIC_MSG.FncGET_MSG(C_ダミー2, C_ダミー2) == true)
+				{
+					this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
+				}
+				CS0014LOGIC_MSG = null;
+				this.CntFP.cntsubFP_Disp(5);
+			} else if (intChk == 1) {
+				var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+
+				if (CS0014LOGIC_MSG.FncGET_MSG(C_特売, C_特売) == true)
+				{
+					this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
+				}
+				this.CntFP.cntsubFP_Disp(5);
+				CS0014LOGIC_MSG = null;
+			} else if (intChk == 2) {
+				var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+
+				if (CS0014LOGIC_MSG.FncGET_MSG(C_移動先店舗, C_移動先店舗) == true)
+				{
+					this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
+				}
+				this.CntFP.cntsubFP_Disp(5);
+				CS0014LOGIC_MSG = null;
+			} else {
+				var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+
+				if (CS0014LOGIC_MSG.FncGET_MSG(C_伝票番号, C_伝票番号) == true)
+				{
+					this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
+				}
+				this.CntFP.cntsubFP_Disp(5);
+				CS0014LOGIC_MSG = null;
+			}
+			return intChk;
+		}
+		
+		
+		private bool fcGet_Exec()
+		{
+			//** データ取得 **
+			mdecRec_Cnt = 0;
+			mdecRec_Cnt_M = 0;
+			mdecRec_Cnt_T = 0;
+			ModMT0214_Main.gdbtMain.Clear();
+			
+			//** 検索条件セット **
+			object objFrmGetData = ModMT0214_Main.gFrmモニター明細;
+			int lngRow = 0;
+			int i = 0;
+			
+			Frmモニター明細.mFrmモニター明細 wobjDB = (Frmモニター明細.mFrmモニター明細)objFrmGetData;
+			
+			wobjDB.subPara_new();
+			ModMT0214_Main.gPara基本 = wobjDB.gPara基本;
+			ModMT0214_Main.gpara取得M = wobjDB.gPara取得M;
+			ModMT0214_Main.gpara取得T = wobjDB.gPara取得T;
+			
+			wobjDB.gintBaraType = 0;
+			wobjDB.gintTABLE = C_発注_T;
+			wobjDB.gblnGeT明細 = true;
+			wobjDB.gblnGet合計 = false;
+			wobjDB.gblnFrmDisp = true;
+			wobjDB.gblnSort = false;
+			
+			//ソート順セット
+			for (i = 1; i <= checked((int)Math.Round(((double)mintMax_項目) / 2)); i++) {
+				ModMT0214_Main.gPara基本[i].intOrderBy = ModMT0214_Main.gudt項目Data[i].mintOrder;
+			}
+			if (ModMT0214_Main.gintRbnFlag == 1) 
+                {
+                    ModMT0214_Main.gPara基本[3].intOrderBy = 1;
+                    ModMT0214_Main.gPara基本[1].intOrderBy = 2;
+                    ModMT0214_Main.gPara基本[20].intOrderBy = 3;
+                    ModMT0214_Main.gPara基本[6].intOrderBy = 4;
+				
+			} else if (ModMT0214_Main.gintRbnFlag == 2) {
+                ModMT0214_Main.gPara基本[3].intOrderBy = 1;
+                ModMT0214_Main.gPara基本[1].intOrderBy = 2;
+                ModMT0214_Main.gPara基本[20].intOrderBy = 3;
+                ModMT0214_Main.gPara基本[7].intOrderBy = 4;
+				
+			} else if (ModMT0214_Main.gintRbnFlag == 3) {
+                ModMT0214_Main.gPara基本[3].intOrderBy = 1;
+                ModMT0214_Main.gPara基本[1].intOrderBy = 2;
+                ModMT0214_Main.gPara基本[20].intOrderBy = 3;
+                ModMT0214_Main.gPara基本[16].intOrderBy = 4;
+            } else if (ModMT0214_Main.gintRbnFlag == 4) {
+                ModMT0214_Main.gPara基本[3].intOrderBy = 1;
+                ModMT0214_Main.gPara基本[1].intOrderBy = 2;
+                ModMT0214_Main.gPara基本[20].intOrderBy = 3;
+                ModMT0214_Main.gPara基本[17].intOrderBy = 4;
+			}
+
+            sub検索条件設定();
+            for (lngRow = 2; lngRow <= 60; lngRow++)
+            {
+				ModMT0214_Main.gpara取得M[lngRow].blnGetFlag = true;
+				ModMT0214_Main.gpara取得T[lngRow].blnGetFlag = false;
+			}
+			
+			//** 検索条件Set **
+			wobjDB.gPara基本 = ModMT0214_Main.gPara基本;
+			wobjDB.gPara取得M = ModMT0214_Main.gpara取得M;
+			wobjDB.gPara取得T = ModMT0214_Main.gpara取得T;
+			
+			//SQL実行
+			wobjDB.ShowDialog();
+			ModMT0214_Main.gDBTableM = wobjDB.gdtbOutTableM;
+			ModMT0214_Main.gDBTableT = wobjDB.gdtbOutTableT;
+			mdecRec_Cnt_M = new decimal(wobjDB.gintRowCoM);
+			mdecRec_Cnt_T = new decimal(wobjDB.gintRowCoT);
+			mdecRec_Cnt = new decimal(checked(wobjDB.gintRowCoM + wobjDB.gintRowCoT));
+			
+			//Mデータへ
+			subdtbData_To_dtbMain_Syori();
+			
+			mdecRec_Cnt_M = new decimal(ModMT0214_Main.gdbtMain.Rows.Count);
+			
+			wobjDB = null;
+			
+			this.Refresh();
+
+            if (decimal.Compare(mdecRec_Cnt_M, 0) >= 0)
+            {
+                if ((decimal.Compare(mdecRec_Cnt_M, 0) == 0))
+                    {
+						
+						//対象データがありません
+						var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+
+                        if (CS0014LOGIC_MSG.FncGET_MSG(15, 15) == true)
+                        {
+							Interaction.MsgBox(CS0014LOGIC_MSG.mstrMsg_1, MsgBoxStyle.OkOnly, null);
+						}
+						CS0014LOGIC_MSG = null;
+						mTxtBox.Focus();
+						return false;
+					}
+				return true;
+			}
+
+			return false;
+		}
+	}
+} //end of root namespace

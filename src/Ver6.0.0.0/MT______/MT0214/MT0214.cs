@@ -1,0 +1,946 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+
+namespace MT0214
+{
+    public partial class mFrmMT0214
+    {
+        #region txt27発注日付From_KeyDown
+        #line hidden
+        private void txt27発注日付From_KeyDown(System.Object eventSender, KeyEventArgs eventArgs)
+        {
+            if (ModMT0214_Main.gudt項目Data[C_発注日付].mintCopyFlag == 1 && (eventArgs.KeyCode == Keys.Return || eventArgs.KeyCode == Keys.Tab))
+            {
+                if (!string.IsNullOrEmpty(txt27発注日付From.Text) && Strings.StrComp(txt27発注日付From.Text, "0", CompareMethod.Binary) != 0)
+                {
+                    txt27発注日付To.Text = txt27発注日付From.Text;
+                }
+            }
+        }
+        #endregion
+        #region txt28ダミー1From_KeyDown
+        #line hidden
+        private void txt28ダミー1From_KeyDown(System.Object eventSender, KeyEventArgs eventArgs)
+        {
+            if (ModMT0214_Main.gudt項目Data[28].mintCopyFlag == 1 && (eventArgs.KeyCode == Keys.Return || eventArgs.KeyCode == Keys.Tab))
+            {
+                if (!string.IsNullOrEmpty(txt28ダミー1From.Text) && Strings.StrComp(txt28ダミー1From.Text, "0", CompareMethod.Binary) != 0)
+                {
+                    txt28ダミー1To.Text = txt28ダミー1From.Text;
+                }
+            }
+        }
+        #endregion
+        #region txt29ダミー2From_KeyDown
+        #line hidden
+        private void txt29ダミー2From_KeyDown(System.Object eventSender, KeyEventArgs eventArgs)
+        {
+            if (ModMT0214_Main.gudt項目Data[C_ダミー2].mintCopyFlag == 1 && (eventArgs.KeyCode == Keys.Return || eventArgs.KeyCode == Keys.Tab))
+            {
+                if (!string.IsNullOrEmpty(txt29ダミー2From.Text) && Strings.StrComp(txt29ダミー2From.Text, "0", CompareMethod.Binary) != 0)
+                {
+                    txt29ダミー2To.Text = txt29ダミー2From.Text;
+                }
+            }
+        }
+        #endregion
+        #region txt30ダミー3From_KeyDown
+        #line hidden
+        private void txt30ダミー3From_KeyDown(System.Object eventSender, KeyEventArgs eventArgs)
+        {
+            if (ModMT0214_Main.gudt項目Data[C_ダミー3].mintCopyFlag == 1 && (eventArgs.KeyCode == Keys.Return || eventArgs.KeyCode == Keys.Tab))
+            {
+                if (!string.IsNullOrEmpty(txt30ダミー3From.Text) && Strings.StrComp(txt30ダミー3From.Text, "0", CompareMethod.Binary) != 0)
+                {
+                    txt30ダミー3To.Text = txt30ダミー3From.Text;
+                }
+            }
+        }
+        #endregion
+
+        #region subHomeCalender
+        #line hidden
+        private void subHomeCalender()
+        {
+            //ファンクションキーIDに紐づくtextboxで判定をとる
+            if (cntTextBox[1].Focused)
+            {
+                subCalender_show(intMode_S, 1, 1);
+                mintkey = 1;
+            }
+            else if (cntTextBox[C_年月].Focused)
+            {
+                subCalender_show(intMode_S, 1, 24);
+                mintkey = C_年月;
+            }
+            else if (cntTextBox[C_伝票日付].Focused)
+            {
+                subCalender_show(intMode_S, 1, C_伝票日付);
+                mintkey = C_伝票日付;
+            }
+            else if (cntTextBox[C_入荷日付].Focused)
+            {
+                subCalender_show(intMode_S, 1, C_入荷日付);
+                mintkey = C_入荷日付;
+            }
+            else if (cntTextBox[C_発注日付].Focused)
+            {
+                subCalender_show(intMode_S, 5, C_発注日付);
+                mintkey = C_発注日付;
+            }
+            else if (cntTextBox[31].Focused)
+            {
+                subCalender_show(intMode_E, 1, 1);
+                mintkey = 31;
+            }
+            else if (cntTextBox[54].Focused)
+            {
+                subCalender_show(intMode_E, 1, 24);
+                mintkey = 54;
+            }
+            else if (cntTextBox[55].Focused)
+            {
+                subCalender_show(intMode_E, 1, C_伝票日付);
+                mintkey = 55;
+            }
+            else if (cntTextBox[56].Focused)
+            {
+                subCalender_show(intMode_E, 1, C_入荷日付);
+                mintkey = 56;
+            }
+            else if (cntTextBox[57].Focused)
+            {
+                subCalender_show(intMode_E, 5, C_発注日付);
+                mintkey = 57;
+            }
+        }
+        #endregion
+
+        #region subTextBox_DoubleClick
+        #line hidden
+        private void subTextBox_DoubleClick(System.Object eventSender, System.EventArgs eventArgs)
+        {
+            //ダブルクリックでカレンダー呼出
+            int intTag = Convert.ToInt32(((TextBox)eventSender).Tag);
+            int mintcboNo = fncChangeTagNo(intTag);
+            mintkey = mintcboNo;
+
+            switch (mintcboNo)
+            {
+                case 1:
+                case C_年月:
+                case C_伝票日付:
+                case C_入荷日付:
+                case 27:
+                    subCalender_show(intMode_S, 0, mintcboNo);
+                    break;
+
+
+                case 31:
+                case 54:
+                case 55:
+                case 56:
+                case 57:
+                    subCalender_show(intMode_E, 0, mintcboNo);
+                    break;
+            }
+
+        }
+        #endregion
+        #region subCalender_show
+        #line hidden
+        private void subCalender_show(int intMode, int intcboNo, int intIndex)
+        {
+            if (intMode == 0)
+            {
+                var _with1 = mclMCalenderFrom;
+                _with1.Visible = true;
+                _with1.Enabled = true;
+                _with1.SetBounds(C_CalendarX_From, ModMT0214_Main.gudt項目Data[intIndex].mintPosY, C_CalendarWidth, C_CalendarHeight);
+                _with1.BringToFront();
+                _with1.Focus();
+            }
+            else
+            {
+                //クレーム日付反映
+                if (ModMT0214_Main.gudt項目Data[intIndex].mintPosY == 0)
+                {
+                    ModMT0214_Main.gudt項目Data[intIndex].mintPosY = ModMT0214_Main.gudt項目Data[intIndex - C_ダミー3].mintPosY;
+                }
+                var _with2 = mclMCalenderTo;
+                _with2.Visible = true;
+                _with2.Enabled = true;
+                _with2.SetBounds(C_CalendarX_To, ModMT0214_Main.gudt項目Data[intIndex].mintPosY + 6, C_CalendarWidth, C_CalendarHeight);
+                _with2.BringToFront();
+                _with2.Focus();
+            }
+        }
+        #endregion
+        #region mclMCalenderFrom_DateSelected
+        #line hidden
+        private void mclMCalenderFrom_DateSelected(System.Object eventSender, DateRangeEventArgs eventArgs)
+        {
+            subCalender_close(intMode_S, ModMT0214_Main.gudtKey項目[mintcboNo]);
+        }
+        #endregion
+        #region mclMCalenderTo_DateSelected
+        #line hidden
+        private void mclMCalenderTo_DateSelected(System.Object eventSender, DateRangeEventArgs eventArgs)
+        {
+            subCalender_close(intMode_E, ModMT0214_Main.gudtKey項目[mintcboNo]);
+        }
+        #endregion
+        #region subCalender_close
+        #line hidden
+        private void subCalender_close(int intMode, int intIndex)
+        {
+            if (intIndex == 0)
+            {
+                intIndex = mintkey;
+            }
+            if (intMode == 0)
+            {
+                var _with3 = mclMCalenderFrom;
+                _with3.Visible = false;
+                _with3.Enabled = false;
+
+                if (mintkey == C_年月)
+                {
+                    cntTextBox[mintkey].Text = Strings.Format(_with3.SelectionEnd, "yyyy/MM");
+                    sub修正(cntTextBox[mintkey].Text);
+                }
+                else
+                {
+                    // ↓↓***** 20110110 カーソル不具合修正 ADD  START *****↓↓
+                    cntTextBox[mintkey].Text = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(_with3.SelectionEnd);
+                    // ↑↑***** 20110110 カーソル不具合修正 ADD  END   *****↑↑
+                }
+                //カレンダーがタブオーダーで下になってしまうのでセット
+                this.SelectNextControl(cntTextBox[mintkey], true, true, true, true);
+            }
+            else
+            {
+                var _with4 = mclMCalenderTo;
+                _with4.Visible = false;
+                _with4.Enabled = false;
+                // ↓↓***** 20110110 カーソル不具合修正 ADD  START *****↓↓
+                cntTextBox[mintkey + C_ダミー3].Text = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(_with4.SelectionEnd);
+                // ↑↑***** 20110110 カーソル不具合修正 ADD  END   *****↑↑
+                //カレンダーがタブオーダーで下になってしまうのでセット
+                this.SelectNextControl(cntTextBox[mintkey + C_ダミー3], true, true, true, true);
+            }
+        }
+        #endregion
+        #region 初期化
+        #line hidden
+        private int fncChangeTagNo(int intTAG)
+        {
+            int functionReturnValue;
+            if (intTAG % 2 == 0)
+            {
+                functionReturnValue = (int)System.Math.Round((intTAG / 2m + 30));
+            }
+            else
+            {
+                functionReturnValue = (int)System.Math.Round((((decimal)intTAG - 1) / 2m + 1));
+            }
+
+            return functionReturnValue;
+
+        }
+        #endregion
+        #region subMainDataTable_Set
+        #line hidden
+        private void subMainDataTable_Set()
+        {
+
+            ModMT0214_Main.gdbtMain.Clear();
+            // ''主キー定義
+            DataColumn[] subKey = new DataColumn[2];
+            subKey[0] = ModMT0214_Main.gdbtMain.Columns.Add("TENPO", Type.GetType("System.Int32"));
+            subKey[1] = ModMT0214_Main.gdbtMain.Columns.Add("SIIRE", Type.GetType("System.Int32"));
+            ModMT0214_Main.gdbtMain.Columns["TENPO"].DefaultValue = 0;
+            ModMT0214_Main.gdbtMain.Columns["SIIRE"].DefaultValue = 0;
+            ModMT0214_Main.gdbtMain.PrimaryKey = subKey;
+            DataColumnCollection dt = ModMT0214_Main.gdbtMain.Columns;
+            dt.Add("TENPONM", typeof(string));
+            dt.Add("SIIRENM", typeof(string));
+            dt.Add("S_DATE", typeof(int));
+            dt.Add("EOSTESU1", typeof(int));
+            dt.Add("EOSTESU2", typeof(int));
+            dt.Add("KENSU", typeof(int));
+            dt.Add("GOUKEI", typeof(int));
+            dt.Add("SEIKYU", typeof(int));
+            dt = null;
+
+            DataTable dts = ModMT0214_Main.gdbtMain;
+            dts.Columns["TENPONM"].DefaultValue = "";
+            dts.Columns["SIIRENM"].DefaultValue = "";
+            dts.Columns["S_DATE"].DefaultValue = 0;
+            dts.Columns["EOSTESU1"].DefaultValue = 0;
+            dts.Columns["EOSTESU2"].DefaultValue = 0;
+            dts.Columns["KENSU"].DefaultValue = 0;
+            dts.Columns["GOUKEI"].DefaultValue = 0;
+            dts.Columns["SEIKYU"].DefaultValue = 0;
+
+            dts = null;
+
+
+        }
+        #endregion
+        #region subGetStoreNM
+        #line hidden
+        private void subGetTenpoNM()
+        {
+
+            DataColumn[] subKey;
+            string strMode = "";
+
+            subKey = new DataColumn[1];
+
+            subKey[0] = ModMT0214_Main.gdtbTenpo.Columns.Add("CD", typeof(Int32));
+            ModMT0214_Main.gdtbTenpo.PrimaryKey = subKey;
+            ModMT0214_Main.gdtbTenpo.Columns.Add("NM", typeof(string));
+
+            ModMT0214_Main.gobjTenpo.mintKAISYA = ModMT0214_Main.gintIni会社;
+
+            ModMT0214_Main.gobjTenpo.fncSQL_DataTable_Index_Get(ref ModMT0214_Main.gdtbTenpo);
+
+        }
+        #endregion
+
+        #region subGetTenpoNM
+        private void subGetDbnriNM()
+        {
+
+            DataColumn[] subKey;
+            string strMode = "";
+
+            subKey = new DataColumn[1];
+
+            subKey[0] = ModMT0214_Main.gdtbDbnri.Columns.Add("CD", typeof(Int32));
+            ModMT0214_Main.gdtbDbnri.PrimaryKey = subKey;
+            ModMT0214_Main.gdtbDbnri.Columns.Add("NM", typeof(string));
+
+            ModMT0214_Main.gobjDbnri.mintKAISYA = ModMT0214_Main.gintIni会社;
+
+            ModMT0214_Main.gobjDbnri.fncSQL_DataTable_Index_Get(ref ModMT0214_Main.gdtbDbnri);
+
+        }
+
+
+
+        private void subGetBunriNM()
+        {
+
+            DataColumn[] subKey;
+            string strMode = "";
+
+            subKey = new DataColumn[1];
+
+            subKey[0] = ModMT0214_Main.gdtbBunri.Columns.Add("CD", typeof(Int32));
+            ModMT0214_Main.gdtbBunri.PrimaryKey = subKey;
+            ModMT0214_Main.gdtbBunri.Columns.Add("NM", typeof(string));
+
+            ModMT0214_Main.gobjBunri.mintKAISYA = ModMT0214_Main.gintIni会社;
+
+            ModMT0214_Main.gobjBunri.fncSQL_DataTable_Index_Get(ref ModMT0214_Main.gdtbBunri);
+
+        }
+
+
+        private void subGetBumonNM()
+        {
+
+            DataColumn[] subKey;
+            string strMode = "";
+
+            subKey = new DataColumn[1];
+
+            subKey[0] = ModMT0214_Main.gdtbBumon.Columns.Add("CD", typeof(Int32));
+            ModMT0214_Main.gdtbBumon.PrimaryKey = subKey;
+            ModMT0214_Main.gdtbBumon.Columns.Add("NM", typeof(string));
+
+            ModMT0214_Main.gobjBumon.mintKaisya = ModMT0214_Main.gintIni会社;
+
+            ModMT0214_Main.gobjBumon.fncSQL_DataTable_Index_Get(ref ModMT0214_Main.gdtbBumon);
+
+        }
+
+
+        private void subGetSiireNM()
+        {
+
+            DataColumn[] subKey;
+            string strMode = "";
+
+            subKey = new DataColumn[1];
+
+            subKey[0] = ModMT0214_Main.gdtbSiire.Columns.Add("CD", typeof(Int32));
+            ModMT0214_Main.gdtbSiire.PrimaryKey = subKey;
+            ModMT0214_Main.gdtbSiire.Columns.Add("NM", typeof(string));
+
+            ModMT0214_Main.gobjSiire.mintKAISYA = ModMT0214_Main.gintIni会社;
+
+            ModMT0214_Main.gobjSiire.fncSQL_DataTable_Index_Get(ref ModMT0214_Main.gdtbSiire);
+
+        }
+
+
+        private void subGetMakerNM()
+        {
+
+            DataColumn[] subKey;
+            string strMode = "";
+
+            subKey = new DataColumn[1];
+
+            subKey[0] = ModMT0214_Main.gdtbMaker.Columns.Add("CD", typeof(Int32));
+            ModMT0214_Main.gdtbMaker.PrimaryKey = subKey;
+            ModMT0214_Main.gdtbMaker.Columns.Add("NM", typeof(string));
+
+            ModMT0214_Main.gobjMaker.mintKaisya = ModMT0214_Main.gintIni会社;
+
+            ModMT0214_Main.gobjMaker.fncSQL_DataTable_Index_Get(ref ModMT0214_Main.gdtbMaker);
+
+        }
+
+
+        private void subGetClassNM()
+        {
+
+            DataColumn[] subKey;
+            string strMode = "";
+
+            subKey = new DataColumn[1];
+
+            subKey[0] = ModMT0214_Main.gdtbClass.Columns.Add("CD", typeof(Int32));
+            ModMT0214_Main.gdtbClass.PrimaryKey = subKey;
+            ModMT0214_Main.gdtbClass.Columns.Add("NM", typeof(string));
+
+            ModMT0214_Main.gobjClass.mintKaisya = ModMT0214_Main.gintIni会社;
+
+            ModMT0214_Main.gobjClass.fncSQL_DataTable_Index_Get(ref ModMT0214_Main.gdtbClass);
+
+        }
+
+
+        private void subGetTantoNM()
+        {
+
+            DataColumn[] subKey;
+            string strMode = "";
+
+            subKey = new DataColumn[1];
+
+            subKey[0] = ModMT0214_Main.gdtbTanto.Columns.Add("CD", typeof(string));
+            ModMT0214_Main.gdtbTanto.PrimaryKey = subKey;
+            ModMT0214_Main.gdtbTanto.Columns.Add("NM", typeof(string));
+
+            ModMT0214_Main.gobjTanto.mintKAISYA = ModMT0214_Main.gintIni会社;
+
+            ModMT0214_Main.gobjTanto.fncSQL_DataTable_Index_Get(ref ModMT0214_Main.gdtbTanto);
+
+        }
+
+        #endregion
+
+
+
+
+        #region subGetRegmfNM
+        #line hidden
+        private void subGetRegmfNM()
+        {
+
+            DataColumn[] subKey;
+            string strMode = "";
+
+            subKey = new DataColumn[2];
+
+            //20100706 UPD 店舗をここに組み込む
+            subKey[0] = ModMT0214_Main.gdtbRegmf.Columns.Add("TENPO", typeof(Int32));
+            subKey[1] = ModMT0214_Main.gdtbRegmf.Columns.Add("CD", typeof(Int32));
+            ModMT0214_Main.gdtbRegmf.PrimaryKey = subKey;
+            ModMT0214_Main.gdtbRegmf.Columns.Add("NM", typeof(string));
+
+            ModMT0214_Main.gobjRegmf.mintKaisya = ModMT0214_Main.gintIni会社;
+
+            ModMT0214_Main.gobjRegmf.fncSQL_DataTable_Index_Get(ref ModMT0214_Main.gdtbRegmf);
+
+        }
+        #endregion
+
+        #region subGetRegmfNM
+        #line hidden
+        private void subGetSnameNM()
+        {
+
+            DataColumn[] subKey;
+            string strMode = "";
+
+            subKey = new DataColumn[2];
+
+            subKey[0] = ModMT0214_Main.gdtbSname.Columns.Add("MAIN", typeof(Int32));
+            subKey[1] = ModMT0214_Main.gdtbSname.Columns.Add("SUB", typeof(Int64));
+            ModMT0214_Main.gdtbSname.PrimaryKey = subKey;
+            ModMT0214_Main.gdtbSname.Columns.Add("NM", typeof(string));
+
+            ModMT0214_Main.gobjSname.mintKaisya = ModMT0214_Main.gintIni会社;
+
+            ModMT0214_Main.gobjSname.fncSQL_DataTable_Index_Get(ref ModMT0214_Main.gdtbSname);
+
+        }
+        #endregion
+        #region subdtbData_To_dtbMain_Syori
+        #line hidden
+        private void subdtbData_To_dtbMain_Syori()
+        {
+            int RecCnt;
+
+            //レコード順番に出力
+            for (RecCnt = 0; RecCnt <= ModMT0214_Main.gDBTableM.Rows.Count - 1; RecCnt++)
+            {
+                subRowData_Syori(ModMT0214_Main.gDBTableM.Rows[RecCnt]);
+            }
+        }
+        #endregion
+
+        #region subRowData_Syori
+        #line hidden
+        private void subRowData_Syori(DataRow DRow)
+        {
+            object[] subKey = new object[2];
+
+            //↓***** 20111216 INS START FOR:売上高、売上原価 　
+            //発注を除く
+            //納品に関係なく数量が0
+            if (Convert.ToInt32(DRow["HAHOU"]) == 1 && Convert.ToInt32(DRow["SIKOSU"]) != 0)
+            {
+                //↑***** 20111216 INS E N D FOR:売上高、売上原価 　
+
+                ModMT0214_Main.gItemData.intTenpo = Convert.ToInt32(DRow["TENPO"]);
+                ModMT0214_Main.gItemData.intSiire = Convert.ToInt32(DRow["SIIRE"]);
+
+                //ダミーでは商品場合1本
+                ModMT0214_Main.gItemData.intKensu = 1;
+
+                subKey[0] = ModMT0214_Main.gItemData.intTenpo;
+                subKey[1] = ModMT0214_Main.gItemData.intSiire;
+                DataRow rowFind = ModMT0214_Main.gdbtMain.Rows.Find(subKey);
+
+                if (rowFind == null)
+                {
+                    subMain_Insert(rowFind);
+                }
+                else
+                {
+                    subMain_Update(rowFind);
+                }
+            }
+        }
+        #endregion
+
+        #region subTableDataGet
+        #line hidden
+        private void subTableDataGet(int intCD)
+        {
+            object[] subKey = new object[1];
+            subKey[0] = intCD;
+
+            DataRow rowFind = ModMT0214_Main.gdtbTenpo.Rows.Find(subKey);
+
+            if (rowFind == null)
+            {
+                bool B = ModMT0214_Main.gobjCommDB.FncGET_MSG(87, 87);
+                if (B == true)
+                {
+                    ModMT0214_Main.gItemData.strTenpoNM = ModMT0214_Main.gobjCommDB.mstrMsg_1;
+                }
+            }
+            else
+            {
+                ModMT0214_Main.gItemData.strTenpoNM = Convert.ToString(rowFind["NM"]);
+            }
+        }
+        #endregion
+
+        #region subMain_Insert
+        #line hidden
+        private void subMain_Insert(DataRow rowFind)
+        {
+            DataRow insRow = ModMT0214_Main.gdbtMain.NewRow();
+
+            subTableDataGet(ModMT0214_Main.gItemData.intTenpo);
+            subSIIRETableDataGet(ModMT0214_Main.gItemData.intSiire);
+            insRow["TENPO"] = ModMT0214_Main.gItemData.intTenpo;
+            insRow["TENPONM"] = ModMT0214_Main.gItemData.strTenpoNM;
+            insRow["SIIRE"] = ModMT0214_Main.gItemData.intSiire;
+            insRow["SIIRENM"] = ModMT0214_Main.gItemData.strSiireNM;
+            insRow["EOSTESU1"] = ModMT0214_Main.gItemData.intEOSTESU1;
+            //2010/09/27 No.297 整合性 QA表(得意先) 精査
+            insRow["EOSTESU2"] = ModMT0214_Main.gItemData.decEOSTESU2;
+
+            subMain_Update(insRow);
+
+            ModMT0214_Main.gdbtMain.Rows.Add(insRow);
+
+        }
+        #endregion
+        #region subMain_Update
+        #line hidden
+        private void subMain_Update(DataRow rowFind)
+        {
+            rowFind["KENSU"] = Convert.ToDecimal(rowFind["KENSU"]) + ModMT0214_Main.gItemData.intKensu;
+            rowFind["GOUKEI"] = Convert.ToDecimal(rowFind["EOSTESU2"]) * Convert.ToDecimal(rowFind["KENSU"]);
+            // ↓↓***** 20110109 請求額計算不具合修正 ADD  START *****↓↓
+            rowFind["SEIKYU"] = Convert.ToDecimal(rowFind["EOSTESU1"]) + Convert.ToDecimal(rowFind["GOUKEI"]);
+            // ↑↑***** 20110109 請求額計算不具合修正 ADD  END   *****↑↑
+        }
+        #endregion
+
+        #region subSIIRETableDataGet
+        #line hidden
+        private void subSIIRETableDataGet(int intCD)
+        {
+            bool booRtnCode;
+
+            ModMT0214_Main.gobjSiire.mudtSIIRE = new clsSIIRE.mclsSIIRE.Data[1];
+
+
+            clsSIIRE.mclsSIIRE with_1 = ModMT0214_Main.gobjSiire;
+            with_1.mudtSIIRE[0].mintKAISYA = ModMT0214_Main.gintIni会社;
+
+            with_1.mudtSIIRE[0].mintCD = intCD;
+
+            booRtnCode = ModMT0214_Main.gobjSiire.fnc仕入先_get();
+            if (booRtnCode == true)
+            {
+                ModMT0214_Main.gItemData.strSiireNM = with_1.mudtSIIRE[0].mstrNM;
+                ModMT0214_Main.gItemData.intEOSTESU1 = with_1.mudtSIIRE[0].mintEOSTESU1;
+                ModMT0214_Main.gItemData.decEOSTESU2 = with_1.mudtSIIRE[0].mdecEOSTESU2;
+
+            }
+            else
+            {
+                ModMT0214_Main.gItemData.strSiireNM = "";
+                ModMT0214_Main.gItemData.intEOSTESU1 = 0;
+                ModMT0214_Main.gItemData.decEOSTESU2 = 0;
+
+                bool B = ModMT0214_Main.gobjCommDB.FncGET_MSG(87, 87);
+                if (B == true)
+                {
+                    ModMT0214_Main.gItemData.strSiireNM = ModMT0214_Main.gobjCommDB.mstrMsg_1;
+                }
+            }
+        }
+        #endregion
+        #region cboS_SelectedIndexChanged
+        #line hidden
+        private void cboS_SelectedIndexChanged(System.Object eventSender, System.EventArgs eventArgs)
+        {
+            int intTag = System.Convert.ToInt32(((ComboBox)eventSender).Tag);
+            mintcboNo = intTag;
+            mintkey = ModMT0214_Main.gudtKey項目[intTag];
+            subSelectedIndexChanged(intMode_S, intTag, ModMT0214_Main.gudtKey項目[intTag]);
+        }
+        #endregion
+        #region cboE_SelectedIndexChanged
+        #line hidden
+        private void cboE_SelectedIndexChanged(System.Object eventSender, System.EventArgs eventArgs)
+        {
+            int intTag = System.Convert.ToInt32(((ComboBox)eventSender).Tag);
+            mintcboNo = intTag;
+            mintkey = ModMT0214_Main.gudtKey項目[intTag];
+            subSelectedIndexChanged(intMode_E, intTag, ModMT0214_Main.gudtKey項目[intTag]);
+        }
+        #endregion
+        #region subSelectedIndexChanged
+        #line hidden
+        private void subSelectedIndexChanged(int intMode, int intcboNo, int intIndex)
+        {
+            DataRow DRow = null;
+            if (fncGetTable(intIndex, ref ModMT0214_Main.gdtbTale) == intTable)
+            {
+                if (intMode == intMode_S)
+                {
+                    DRow = ModMT0214_Main.gdtbTale.Rows[udt_cboS[intcboNo].SelectedIndex];
+                    cntTextBox[intIndex].Text = Convert.ToString(DRow["CD"]);
+                    cntlbl[intIndex].Text = DRow["NM"].ToString();
+                }
+                else
+                {
+                    DRow = ModMT0214_Main.gdtbTale.Rows[udt_cboE[intcboNo].SelectedIndex];
+                    cntTextBox[intIndex + C_ダミー3].Text = Convert.ToString(DRow["CD"]);
+                    cntlbl[intIndex + C_ダミー3].Text = DRow["NM"].ToString();
+                }
+            }
+        }
+        #endregion
+        #region cboS_DropDown
+        #line hidden
+        private void cboS_DropDown(System.Object eventSender, System.EventArgs eventArgs)
+        {
+            int intTag = System.Convert.ToInt32(((ComboBox)eventSender).Tag);
+            mintcboNo = intTag;
+            subDropDown(intMode_S, intTag, ModMT0214_Main.gudtKey項目[intTag]);
+        }
+        #endregion
+        #region cboE_DropDown
+        #line hidden
+        private void cboE_DropDown(System.Object eventSender, System.EventArgs eventArgs)
+        {
+            int intTag = System.Convert.ToInt32(((ComboBox)eventSender).Tag);
+            mintcboNo = intTag;
+            subDropDown(intMode_E, intTag, ModMT0214_Main.gudtKey項目[intTag]);
+        }
+        #endregion
+        #region subDropDown
+        #line hidden
+        private void subDropDown(int intMode, int intcboNo, int intIndex)
+        {
+            mintkey = ModMT0214_Main.gudtKey項目[intcboNo];
+            if (intMode == intMode_S)
+            {
+                var _with5 = udt_cboS[intcboNo];
+                intSaveLeft = _with5.Left;
+                intSaveSize = _with5.Width;
+                _with5.SetBounds(cntTextBox[intIndex].Left, _with5.Top, intSaveLeft - cntTextBox[intIndex].Left + _with5.Size.Width, _with5.Height);
+                _with5.MaxDropDownItems = C_商品;
+
+                if (fncGetTable(intIndex, ref ModMT0214_Main.gdtbTale) == intCalender)
+                {
+                    subCalender_show(intMode_S, intcboNo, intIndex);
+                }
+            }
+            else
+            {
+                var _with6 = udt_cboE[intcboNo];
+                intSaveLeft = _with6.Left;
+                intSaveSize = _with6.Width;
+                _with6.SetBounds(cntTextBox[intIndex + C_ダミー3].Left, _with6.Top, intSaveLeft - cntTextBox[intIndex + C_ダミー3].Left + _with6.Size.Width, _with6.Height);
+                _with6.MaxDropDownItems = C_商品;
+
+                if (fncGetTable(intIndex, ref ModMT0214_Main.gdtbTale) == intCalender)
+                {
+                    subCalender_show(intMode_E, intcboNo, intIndex);
+                }
+            }
+        }
+        #endregion
+        #region cboS_DropDownClose
+        #line hidden
+        private void cboS_DropDownClose(System.Object eventSender, System.EventArgs eventArgs)
+        {
+            int intTag = System.Convert.ToInt32(((ComboBox)eventSender).Tag);
+            subDropDownClose(intMode_S, intTag, ModMT0214_Main.gudtKey項目[intTag]);
+        }
+        #endregion
+        #region cboE_DropDownClose
+        #line hidden
+        private void cboE_DropDownClose(System.Object eventSender, System.EventArgs eventArgs)
+        {
+            int intTag = System.Convert.ToInt32(((ComboBox)eventSender).Tag);
+            subDropDownClose(intMode_E, intTag, ModMT0214_Main.gudtKey項目[intTag]);
+        }
+        #endregion
+        #region subDropDownClose
+        #line hidden
+        private void subDropDownClose(int intMode, int intcboNo, int intIndex)
+        {
+            //ドロップダウンリスト時、大きく表示したコントロールを元に戻す
+
+            if (intMode == intMode_S)
+            {
+                var _with7 = udt_cboS[intcboNo];
+                _with7.SetBounds(intSaveLeft, _with7.Top, intSaveSize, _with7.Height);
+                _with7.Refresh();
+            }
+            else
+            {
+                var _with8 = udt_cboE[intcboNo];
+                _with8.SetBounds(intSaveLeft, _with8.Top, intSaveSize, _with8.Height);
+                _with8.Refresh();
+            }
+        }
+        #endregion
+        #region fncGetTable
+        #line hidden
+        private int fncGetTable(int intKey, ref DataTable gdtbTable)
+        {
+
+            switch (intKey)
+            {
+                case 1:
+                    //SJK_YMD:年月日
+                    return intCalender;
+                case 24:
+                    //JIGETSU:時限月
+                    return intCalender;
+
+                case 25:
+                    //SJK_YMD:年月日
+                    return intCalender;
+
+                case 26:
+                    //NYUKA_YMD:年月日
+                    return intCalender;
+
+                case 27:
+                    //HACYU_YMD:年月日
+                    return intCalender;
+
+                case 2:
+                    return intNothing;
+                case 3:
+                case 23:
+                    gdtbTable = ModMT0214_Main.gdtbTenpo;
+                    return intTable;
+                case 4:
+                    gdtbTable = ModMT0214_Main.gdtbDbnri;
+                    return intTable;
+                case 5:
+                    gdtbTable = ModMT0214_Main.gdtbBunri;
+                    return intTable;
+                case 6:
+                    gdtbTable = ModMT0214_Main.gdtbBumon;
+                    return intTable;
+                case 7:
+                    gdtbTable = ModMT0214_Main.gdtbSiire;
+                    return intTable;
+
+                case 8:
+                    gdtbTable = ModMT0214_Main.gdtbMaker;
+                    return intTable;
+
+                case 9:
+                    gdtbTable = ModMT0214_Main.gdtbClass;
+                    return intTable;
+                case 10:
+                    return intNothing;
+
+                case 11:
+                    gdtbTable = ModMT0214_Main.gdtbTanto;
+                    return intTable;
+
+                case 12:
+                    return intNothing;
+                case 13:
+                case 14:
+                case 16:
+                case 17:
+                case 18:
+                case 19:
+                case 20:
+                case 21:
+                case 22:
+                case 28:
+                case 29:
+                case 30:
+                    return intNothing;
+
+                case 15:
+                    gdtbTable = ModMT0214_Main.gdtbRegmf;
+                    return intTable;
+
+
+                default:
+                    return intNothing;
+            }
+
+        }
+        #endregion
+        #region fnc検索項目数
+        #line hidden
+        private int fnc検索項目数()
+        {
+
+            int intCnt = 1;
+            int intKens = 0;
+            //奇数カウント用
+            // ↓↓***** 2011/11/17 課題No72対応 ADD START *****↓↓
+            for (intCnt = 1; intCnt <= (int)System.Math.Round(mintMax_項目 / 2m); intCnt++)
+            // ↑↑***** 2011/11/17 課題No72対応 ADD START *****↑↑
+            {
+                if (ModMT0214_Main.gudt項目Data[intCnt].mintFlag == 1)
+                {
+                    intKens = intKens + 1;
+                    //非常用のGUDT項目Data.mintkey配列を拡張
+                    Array.Resize<int>(ref ModMT0214_Main.gudtKey項目, intKens + 1);
+                    //配列に検索項目順番に当たる項目コードをセット
+                    ModMT0214_Main.gudtKey項目[intKens] = ModMT0214_Main.gudt項目Data[intCnt].mintKey;
+                }
+            }
+            return intKens;
+
+        }
+
+        #endregion
+        #region コンボボタン作成
+        #line hidden
+        private void subコンボボタン(int intFlag_Count)
+        {
+            //'作成ボタン数
+            //'作成ボタンタグ開始番号
+            //'項目マスタキー番号
+            int intCnt, intKey;
+            const int C_Width = 20;
+
+            intCnt = 0;
+
+            if (intFlag_Count == 0)
+            {
+                return;
+            }
+            var _with9 = ModMT0214_Main.gudt項目Data;
+            for (intCnt = 1; intCnt <= intFlag_Count; intCnt++)
+            {
+                intKey = ModMT0214_Main.gudtKey項目[intCnt];
+                subApparentCombo(intKey, intCnt);
+
+                //追加想定で配列対応
+
+
+                var _with10 = udt_cboS[intCnt];
+                _with10.Width = C_Width;
+                _with10.Left = _with9[intKey].mintPosX + C_Left_cboS;
+                _with10.Top = _with9[intKey].mintPosY;
+                var _with11 = udt_cboE[intCnt];
+                _with11.Width = C_Width;
+                _with11.Left = _with9[intKey].mintPosX + C_Left_cboE;
+                _with11.Top = _with9[intKey].mintPosY;
+
+                subSetSource(intKey, intCnt);
+                //20110110 項目配置の変更。鉛筆部を見にくくなるので、寄せないで右側にコンボボタンを配置します。
+            }
+        }
+        #endregion
+        #region subApparentCombo
+        #line hidden
+        private void subApparentCombo(int intKey, int intcboNo)
+        {
+            //非活性でコントロールを非表示にする
+
+            if (!cntTextBox[intKey].Enabled)
+            {
+                udt_cboS[intcboNo].Visible = false;
+                udt_cboE[intcboNo].Visible = false;
+            }
+            else
+            {
+                udt_cboS[intcboNo].Visible = true;
+                if (intKey == C_年月)
+                {
+                    udt_cboE[intcboNo].Visible = false;
+                }
+                else
+                {
+                    udt_cboE[intcboNo].Visible = true;
+                }
+            }
+        }
+        #endregion
+    }
+}
