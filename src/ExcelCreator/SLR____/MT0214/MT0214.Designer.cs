@@ -9,16 +9,11 @@ using cTENPO;
 using cDBNRI;
 using cBUNRI;
 using cBUMON;
-using cSIIRE;
 using cMAKER;
 using cCLASS;
-using cSYOHN;
 using cTANTO;
 using cREGMF;
-using cKMF;
 using cSNAME;
-using cSYSTM;
-using cCM;
 
 namespace MT0214
 {
