@@ -59,8 +59,11 @@ namespace cTANTO
 		protected override void OnVisibleChanged(EventArgs e)
 		{
 			base.OnVisibleChanged(e);
-			txtPassWord.Text = "";
-			txtPassWord.Focus();
+			if (Visible)
+			{
+				txtPassWord.Text = "";
+				txtPassWord.Focus();
+			}
 		}
 
 		protected override void OnFormClosing(FormClosingEventArgs e)
