@@ -72,7 +72,7 @@ public class ReportTests
 			Report(frm, 7, Ui.SaveAs(pdf));
 			Assert.Equal("ＰＤＦファイルを選択しました", Ui.Msg(frm));
 		});
-		var p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+		var p = Process.Start(new ProcessStartInfo("pdftotext", "-layout -enc UTF-8 \"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false, StandardOutputEncoding = System.Text.Encoding.UTF8 });
 		string text = p.StandardOutput.ReadToEnd();
 		Assert.Contains("ＥＯＳ手数料請求一覧表", text);
 		Assert.Matches(@"2\s+駅前店\s+103\s+田中商事\s+2,000\s+20\s+2\s+40\s+2,040", text);

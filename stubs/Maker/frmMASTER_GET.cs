@@ -36,6 +36,7 @@ namespace frmMASTER_GET
 
 		private ListView lvwList = new ListView();
 		private DataRow[] mrowList;
+		private Form mfrmOwner;
 
 		public mfrmMASTER_GET()
 		{
@@ -58,11 +59,21 @@ namespace frmMASTER_GET
 			CancelButton = btnCancel;
 		}
 
-		// 表示のたびに一覧を作る
+		// 表示のたびに一覧を作る。閉じたら、Windows と同じく元の画面の入力中のコントロールへ
+		// フォーカスを戻す (Mono は元の画面を後からしか活性化しない)
 		protected override void OnVisibleChanged(EventArgs e)
 		{
 			base.OnVisibleChanged(e);
-			if (!Visible) return;
+			if (!Visible)
+			{
+				if (mfrmOwner != null && mfrmOwner.ActiveControl != null)
+				{
+					mfrmOwner.Activate();
+					mfrmOwner.ActiveControl.Focus();
+				}
+				return;
+			}
+			mfrmOwner = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != this && f.Visible);
 			mblnOutFlag = false;
 			string strTable;
 			mdicMaster.TryGetValue(mintInMaster, out strTable);

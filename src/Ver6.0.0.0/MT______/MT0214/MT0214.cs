@@ -225,11 +225,13 @@ namespace MT0214
                 var _with4 = mclMCalenderTo;
                 _with4.Visible = false;
                 _with4.Enabled = false;
+                //ダブルクリック・Homeキーからは mintkey が既に To の番号 (31～60)
+                int intTo = mintkey > C_ダミー3 ? mintkey : mintkey + C_ダミー3;
                 // ↓↓***** 20110110 カーソル不具合修正 ADD  START *****↓↓
-                cntTextBox[mintkey + C_ダミー3].Text = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(_with4.SelectionEnd);
+                cntTextBox[intTo].Text = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(_with4.SelectionEnd);
                 // ↑↑***** 20110110 カーソル不具合修正 ADD  END   *****↑↑
                 //カレンダーがタブオーダーで下になってしまうのでセット
-                this.SelectNextControl(cntTextBox[mintkey + C_ダミー3], true, true, true, true);
+                this.SelectNextControl(cntTextBox[intTo], true, true, true, true);
             }
         }
         #endregion

@@ -1,0 +1,149 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using MT0214;
+using Xunit;
+
+public class EntryTests
+{
+	static void Raise(Control c, string on, EventArgs e) { Ui.Call(c, on, e); }
+	static void Key(Control c, Keys k) { Ui.Call(c, "OnKeyDown", new KeyEventArgs(k)); }
+	static string Lbl(mFrmMT0214 frm, string name) { return Ui.Get<Label>(frm, name).Text; }
+
+	// 選んだ日付をカレンダーの DateSelected として返す
+	static void Pick(MonthCalendar cal, DateTime d)
+	{
+		cal.SetDate(d);
+		Ui.Call(cal, "OnDateSelected", new DateRangeEventArgs(d, d));
+	}
+
+	[Fact]
+	public void LostFocus_StoreNameDefaultAndRangeCheck()
+	{
+		Ui.Run(frm =>
+		{
+			TextBox from = Ui.Box(frm, "txt3店舗From"), to = Ui.Box(frm, "txt3店舗To");
+			from.Text = "2";
+			Raise(from, "OnLostFocus", EventArgs.Empty);
+			Assert.Equal("駅前店", Lbl(frm, "lbl3店舗NmFrom"));
+
+			to.Text = "";
+			Raise(to, "OnLostFocus", EventArgs.Empty);
+			Assert.Equal("99999", to.Text);
+
+			to.Text = "1";
+			Raise(to, "OnLostFocus", EventArgs.Empty);
+			Assert.Equal("本店", Lbl(frm, "lbl3店舗NmTo"));
+			Assert.Equal("範囲指定が正しくありません", Ui.Msg(frm));
+		});
+	}
+
+	[Fact]
+	public void EnterOrTab_CopiesFromToToWhereTheFlagIsSet()
+	{
+		Ui.Run(frm =>
+		{
+			Ui.Box(frm, "txt7仕入From").Text = "102";
+			Key(Ui.Box(frm, "txt7仕入From"), Keys.Tab);
+			Assert.Equal("102", Ui.Box(frm, "txt7仕入To").Text);
+
+			Ui.Box(frm, "txt3店舗From").Text = "0";
+			Key(Ui.Box(frm, "txt3店舗From"), Keys.Return);
+			Assert.Equal("99999", Ui.Box(frm, "txt3店舗To").Text);
+		});
+	}
+
+	[Fact]
+	public void ComboButtons_FillCodeAndNameOrOpenTheCalendar()
+	{
+		Ui.Run(frm =>
+		{
+			var cboE = Ui.Get<ComboBox>(frm, "cboE3");
+			Raise(cboE, "OnDropDown", EventArgs.Empty);
+			cboE.SelectedIndex = 2;
+			Raise(cboE, "OnSelectionChangeCommitted", EventArgs.Empty);
+			Assert.Equal("103", Ui.Box(frm, "txt7仕入To").Text);
+			Assert.Equal("田中商事", Lbl(frm, "lbl7仕入NmTo"));
+
+			Raise(Ui.Get<ComboBox>(frm, "cboS1"), "OnDropDown", EventArgs.Empty);
+			var cal = Ui.Get<MonthCalendar>(frm, "mclMCalenderFrom");
+			Assert.True(cal.Visible);
+			Pick(cal, new DateTime(2026, 11, 3));
+			Assert.Equal("2026/11/03", Ui.Box(frm, "txt1日付From").Text);
+		});
+	}
+
+	[Fact]
+	public void DoubleClickOrHome_OnADate_OpensTheCalendarForThatBox()
+	{
+		Ui.Run(frm =>
+		{
+			Raise(Ui.Box(frm, "txt1日付To"), "OnDoubleClick", EventArgs.Empty);
+			Pick(Ui.Get<MonthCalendar>(frm, "mclMCalenderTo"), new DateTime(2026, 12, 24));
+			Assert.Equal("2026/12/24", Ui.Box(frm, "txt1日付To").Text);
+
+			TextBox from = Ui.Box(frm, "txt1日付From");
+			from.Focus();
+			Key(from, Keys.Home);
+			Pick(Ui.Get<MonthCalendar>(frm, "mclMCalenderFrom"), new DateTime(2026, 12, 1));
+			Assert.Equal("2026/12/01", from.Text);
+		});
+	}
+
+	[Fact]
+	public void Home_OnACode_TakesTheLookupsChoice()
+	{
+		Ui.Run(frm =>
+		{
+			TextBox from = Ui.Box(frm, "txt3店舗From");
+			from.Focus();
+			Ui.Answer(Ui.Do<frmMASTER_GET.mfrmMASTER_GET>(m => m.Close()));
+			Key(from, Keys.Home);
+			Assert.Equal("0", from.Text);
+
+			from.Focus();
+			Ui.Answer(Ui.Do<frmMASTER_GET.mfrmMASTER_GET>(m =>
+			{
+				var list = m.Controls.OfType<ListView>().Single();
+				list.Items[1].Selected = true;
+				((Button)m.AcceptButton).PerformClick();
+			}));
+			Key(from, Keys.Home);
+			Application.DoEvents();
+			Assert.Equal("2", from.Text);
+			Assert.Equal("駅前店", Lbl(frm, "lbl3店舗NmFrom"));
+		});
+	}
+
+	[Fact]
+	public void YearMonth_GivesTheClosingPeriodsOrRefusesTheRange()
+	{
+		Ui.Run(frm =>
+		{
+			TextBox from = Ui.Box(frm, "txt24年月From"), to = Ui.Box(frm, "txt24年月To");
+			TextBox dFrom = Ui.Box(frm, "txt1日付From"), dTo = Ui.Box(frm, "txt1日付To");
+			// 締日 20: 2026/11 度は 10/21～11/20、From は To へコピー
+			from.Text = "2026/11";
+			Key(from, Keys.Return);
+			Key(to, Keys.Return);
+			Assert.Equal(new[] { "2026/10/21", "2026/11/20" }, new[] { dFrom.Text, dTo.Text });
+			to.Text = "2027/01";
+			Key(to, Keys.Return);
+			Assert.Equal(new[] { "2026/10/21", "2027/01/20" }, new[] { dFrom.Text, dTo.Text });
+
+			// 期首 4 月: 年度をまたぐ範囲、終了が開始より前は注意
+			Ui.Answer();
+			from.Text = "2027/03"; to.Text = "2027/04";
+			Key(to, Keys.Return);
+			from.Text = "2026/12"; to.Text = "2026/11";
+			Key(to, Keys.Return);
+			Assert.Equal(2, Ui.Messages.Count);
+			Assert.Equal("2027/01/20", dTo.Text);
+
+			// カレンダーで選んだ年月はその月の初日～月末
+			Raise(Ui.Get<ComboBox>(frm, "cboS4"), "OnDropDown", EventArgs.Empty);
+			Pick(Ui.Get<MonthCalendar>(frm, "mclMCalenderFrom"), new DateTime(2028, 2, 10));
+			Assert.Equal(new[] { "2028/02", "2028/02/01", "2028/02/29" }, new[] { from.Text, dFrom.Text, dTo.Text });
+		});
+	}
+}
