@@ -69,7 +69,7 @@ public class ReportTests
 			Assert.False(File.Exists(pdf));
 			Assert.Equal("キャンセルしました", Ui.Msg(frm));
 
-			Report(frm, 7, Ui.SaveAs(pdf));
+			Assert.Null(Report(frm, 7, Ui.SaveAs(pdf)));	// 書出し後、報告書フォームは自分で閉じる
 			Assert.Equal("ＰＤＦファイルを選択しました", Ui.Msg(frm));
 		});
 		var p = Process.Start(new ProcessStartInfo("pdftotext", "-layout -enc UTF-8 \"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false, StandardOutputEncoding = System.Text.Encoding.UTF8 });

@@ -20,4 +20,26 @@ public class StartTests
 			Assert.False(Ui.Get<bool>(frm, "mblnERR_On"));
 		});
 	}
+
+	[Fact]
+	public void F3_RestoresTheDefaultsAndKeys_F1_Closes()
+	{
+		Ui.Run(frm =>
+		{
+			var fp = Ui.Get<com.wisdom.synorio.CntFP>(frm, "CntFP");
+			Ui.Box(frm, "txt1日付From").Text = "2026/12/01";
+			Ui.Box(frm, "txt3店舗To").Text = "1";
+			Ui.Answer(Ui.SaveAs(null));
+			Ui.Call(frm, "CntFP_cntFkey_Down", 8);
+			Assert.True(fp.mcntFPblnFkey[3]);
+
+			Ui.Call(frm, "CntFP_cntFkey_Down", 3);
+			Assert.Equal("99999", Ui.Box(frm, "txt3店舗To").Text);
+			Assert.Equal(System.DateTime.Today.ToString("yyyy/MM/dd"), Ui.Box(frm, "txt1日付From").Text);
+			Assert.False(fp.mcntFPblnFkey[3]);
+
+			Ui.Call(frm, "CntFP_cntFkey_Down", 1);
+			Assert.False(frm.Visible);
+		});
+	}
 }

@@ -72,7 +72,8 @@ namespace MT0214
 			} catch (Exception ex) {
 				MessageBox.Show(ex.Message, ModMT0214_Main.gHeaderTitle);
 			}
-			this.Close();
+			//Load の中の Close は Mono の ShowDialog では効かないため、表示後に閉じる
+			this.BeginInvoke(new Action(this.Close));
 		}
 		#endregion
 
