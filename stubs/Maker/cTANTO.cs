@@ -20,20 +20,11 @@ namespace cTANTO
 		// 担当者の有無。有れば名称・レベル・パスワードをセット
 		public bool fncTANTO_Check()
 		{
-			foreach (DataRow row in mclsDB.fncSelect(mstrTable, mintKAISYA))
-			{
-				if (mclsDB.fncLng(row, "CD") == mlngCD)
-				{
-					mstrTANTO_Name = Convert.ToString(row["NM"]);
-					mintLevel = Convert.ToInt32(row["LEVEL"]);
-					mintPassWord = Convert.ToInt32(row["PASSWORD"]);
-					return true;
-				}
-			}
-			mstrTANTO_Name = "";
-			mintLevel = 0;
-			mintPassWord = 0;
-			return false;
+			DataRow row = mclsDB.fncFind(mstrTable, mintKAISYA, "CD", mlngCD);
+			mstrTANTO_Name = row == null ? "" : Convert.ToString(row["NM"]);
+			mintLevel = row == null ? 0 : Convert.ToInt32(row["LEVEL"]);
+			mintPassWord = row == null ? 0 : Convert.ToInt32(row["PASSWORD"]);
+			return row != null;
 		}
 	}
 

@@ -23,16 +23,9 @@ namespace clsCommDB
 		// メッセージ番号 intFrom のメッセージを mstrMsg_1 へ
 		public bool FncGET_MSG(int intFrom, int intTo)
 		{
-			foreach (DataRow row in mclsDB.fncSelect("M_MSG"))
-			{
-				if (mclsDB.fncLng(row, "NO") == intFrom)
-				{
-					mstrMsg_1 = Convert.ToString(row["MSG"]);
-					return true;
-				}
-			}
-			mstrMsg_1 = "";
-			return false;
+			DataRow row = mclsDB.fncFind("M_MSG", -1, "NO", intFrom);
+			mstrMsg_1 = row == null ? "" : Convert.ToString(row["MSG"]);
+			return row != null;
 		}
 
 		// 保存ダイアログ。0 選択 / 1 キャンセル / 2 開けない / 9 その他のエラー

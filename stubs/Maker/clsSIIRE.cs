@@ -25,17 +25,12 @@ namespace clsSIIRE
 		// mudtSIIRE[0] の会社・コードで仕入先を読む。無ければ false
 		public bool fnc仕入先_get()
 		{
-			foreach (DataRow row in mclsDB.fncSelect(mstrTable, mudtSIIRE[0].mintKAISYA))
-			{
-				if (mclsDB.fncLng(row, "CD") == mudtSIIRE[0].mintCD)
-				{
-					mudtSIIRE[0].mstrNM = Convert.ToString(row["NM"]);
-					mudtSIIRE[0].mintEOSTESU1 = Convert.ToInt32(row["EOSTESU1"]);
-					mudtSIIRE[0].mdecEOSTESU2 = Convert.ToDecimal(row["EOSTESU2"]);
-					return true;
-				}
-			}
-			return false;
+			DataRow row = mclsDB.fncFind(mstrTable, mudtSIIRE[0].mintKAISYA, "CD", mudtSIIRE[0].mintCD);
+			if (row == null) return false;
+			mudtSIIRE[0].mstrNM = Convert.ToString(row["NM"]);
+			mudtSIIRE[0].mintEOSTESU1 = Convert.ToInt32(row["EOSTESU1"]);
+			mudtSIIRE[0].mdecEOSTESU2 = Convert.ToDecimal(row["EOSTESU2"]);
+			return true;
 		}
 	}
 }

@@ -24,6 +24,12 @@ namespace com.wisdom.db
 			return dtbTable.Rows.Cast<DataRow>().Where(r => intKaisya < 0 || fncLng(r, "KAISYA") == intKaisya).ToArray();
 		}
 
+		// 会社の行のうち列 strColumn が lngValue の行 (無ければ null)
+		public static DataRow fncFind(string strTable, int intKaisya, string strColumn, long lngValue)
+		{
+			return fncSelect(strTable, intKaisya).FirstOrDefault(r => fncLng(r, strColumn) == lngValue);
+		}
+
 		public static DataTable fncTable(string strTable)
 		{
 			return mdsDB.Tables[strTable] ?? new DataTable(strTable);
