@@ -50,6 +50,12 @@ public class CsvTests
 		{
 			string[] lines = F8(frm, "2026/12/01", "2026/12/31", "2", "2", Csv);
 			Assert.Equal(new[] { " 2,駅前店,101,山田食品,1000,10,1,10,1010", " 2,駅前店,103,田中商事,2000,20,1,20,2020" }, lines.Skip(3));
+
+			// 空の From はその側の制限なし
+			Ui.Box(frm, "txt7仕入From").Text = "";
+			Ui.Box(frm, "txt7仕入To").Text = "101";
+			lines = F8(frm, "2026/12/01", "2026/12/31", "2", "2", Csv);
+			Assert.Equal(new[] { " 2,駅前店,101,山田食品,1000,10,1,10,1010" }, lines.Skip(3));
 		});
 	}
 

@@ -42,8 +42,10 @@ static class Ui
 			timer.Dispose();
 		});
 		thread.SetApartmentState(System.Threading.ApartmentState.STA);
+		thread.IsBackground = true;
 		thread.Start();
-		thread.Join();
+		// 画面が戻らない (検索中のまま等) は失敗
+		if (!thread.Join(TimeSpan.FromMinutes(1))) throw new TimeoutException("the screen did not come back");
 		queue.Clear();
 		if (error != null) throw new Exception(error.ToString());
 	}

@@ -1,6 +1,7 @@
 // Stand-in for the maker's search monitor form: a small progress window that reads the lines of
 // one table of the database stand-in for a company, keeps those inside every From..To it was
-// given, sorts them by the items' order numbers and hands back the columns asked for.
+// given (an empty From or To is no bound on that side), sorts them by the items' order numbers
+// and hands back the columns asked for.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -85,7 +86,7 @@ namespace Frmモニター明細
 				udtPara基本 para = gPara基本[item.Key];
 				if (para.strFrom != null)
 				{
-					long lngFrom = fncValue(para.strFrom), lngTo = fncValue(para.strTo);
+					long lngFrom = fncValue(para.strFrom, long.MinValue), lngTo = fncValue(para.strTo, long.MaxValue);
 					rows = rows.Where(r => mclsDB.fncLng(r, item.Value) >= lngFrom && mclsDB.fncLng(r, item.Value) <= lngTo).ToList();
 				}
 				if (para.intOrderBy > 0)
@@ -113,10 +114,11 @@ namespace Frmモニター明細
 			gintRowCoT = 0;
 		}
 
-		// 画面の値 (2026/12/01, 13:00, 00001) を数値へ
-		private static long fncValue(string strValue)
+		// 画面の値 (2026/12/01, 13:00, 00001) を数値へ、空はその側の制限なし (lngNone)
+		private static long fncValue(string strValue, long lngNone)
 		{
-			return Convert.ToInt64(strValue.Replace("/", "").Replace(":", "").Trim());
+			strValue = (strValue ?? "").Replace("/", "").Replace(":", "").Trim();
+			return strValue == "" ? lngNone : Convert.ToInt64(strValue);
 		}
 	}
 }
