@@ -23,7 +23,10 @@ public class EntryTests
 		Ui.Run(frm =>
 		{
 			TextBox from = Ui.Box(frm, "txt3店舗From"), to = Ui.Box(frm, "txt3店舗To");
-			from.Text = "2";
+			// 数字以外の文字は入らない
+			from.Text = "";
+			foreach (char c in "a2") Ui.Call(from, "WndProc", Message.Create(from.Handle, 0x0102, (IntPtr)c, IntPtr.Zero));
+			Assert.Equal("2", from.Text);
 			Raise(from, "OnLostFocus", EventArgs.Empty);
 			Assert.Equal("駅前店", Lbl(frm, "lbl3店舗NmFrom"));
 
