@@ -32,10 +32,20 @@ public class StaffTests
 		{
 			var hp = Ui.Get<com.wisdom.synorio.CntHP>(frm, "CntHP");
 			bool lookup = false;
-			Enter(frm, "2", Password("1111"), Ui.Do<frmMASTER_GET.mfrmMASTER_GET>(m => { lookup = m.mintInMaster == 11; m.Close(); }));
+			Enter(frm, "2", Password("1111"), Ui.Do<frmMASTER_GET.mfrmMASTER_GET>(m =>
+			{
+				lookup = m.mintInMaster == 11;
+				m.Controls.OfType<ListView>().Single().Items[0].Selected = true;
+				((Button)m.AcceptButton).PerformClick();
+			}));
 			Assert.Equal(new[] { "パスワードが違います" }, Ui.Messages);
 			Assert.True(lookup);
 			Assert.True(Ui.Get<bool>(frm, "mblnERR_On"));
+			// 担当者の選択は次の店舗へ持ち越さない
+			TextBox tenpo = Ui.Box(frm, "txt3店舗From");
+			tenpo.Text = "2";
+			Ui.Call(tenpo, "OnLostFocus", System.EventArgs.Empty);
+			Assert.Equal("2", tenpo.Text);
 
 			Enter(frm, "2", Password("1234"));
 			Assert.Equal("高橋花子", hp.mcntHP_NAME[9]);

@@ -302,7 +302,6 @@ namespace MT0214
 
 			if (frmGet.mblnOutFlag)
 			{
-				mintHomeFlag = 1;
 				string strFormat = null;
 				switch (frmGet.mintInMaster)
 				{
@@ -330,6 +329,7 @@ namespace MT0214
 				}
 				if (strFormat != null)
 				{
+					mintHomeFlag = 1;
 					mstrCd = Strings.Format(frmGet.mlngOutCD, strFormat);
 					mstrNm = ModMT0214_Main.gFrmMs_Get.mstrOutNM;
 					this.SelectNextControl(this.ActiveControl, true, true, true, true);
