@@ -117,7 +117,7 @@ namespace Frmモニター明細
 		// 画面の値 (2026/12/01, 13:00, 00001) を数値へ、空はその側の制限なし (lngNone)
 		private static long fncValue(string strValue, long lngNone)
 		{
-			strValue = (strValue ?? "").Replace("/", "").Replace(":", "").Trim();
+			strValue = strValue.Replace("/", "").Replace(":", "").Trim();
 			return strValue == "" ? lngNone : Convert.ToInt64(strValue);
 		}
 	}
