@@ -58,6 +58,31 @@ public class ReportTests
 		});
 	}
 
+	// 印刷は既定のプリンタ (.ci/run の CUPS キュー) へ 1 件の印刷ジョブを送り、プレビューはそのまま描ける
+	[Fact]
+	public void F5_PrintFromThePreviewSendsAJobAndThePreviewStays()
+	{
+		int jobs = Jobs();
+		Ui.Run(frm =>
+		{
+			Report(frm, 5, Ui.Do<mFrmRptPrint>(r =>
+			{
+				Application.DoEvents();
+				r.Controls.OfType<ToolStrip>().Single().Items[0].PerformClick();
+				r.Refresh();
+				Application.DoEvents();
+			}));	// 続けて Report の手順が行を読み、閉じる
+			Assert.Empty(Ui.Messages);
+		});
+		Assert.Equal(jobs + 1, Jobs());
+	}
+
+	static int Jobs()
+	{
+		var p = Process.Start(new ProcessStartInfo("lpstat", "-W all -o") { RedirectStandardOutput = true, UseShellExecute = false });
+		return p.StandardOutput.ReadToEnd().Split('\n').Count(l => l.Trim() != "");
+	}
+
 	[Fact]
 	public void F7_WritesTheReportToThePdfChosen()
 	{

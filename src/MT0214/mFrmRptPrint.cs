@@ -150,6 +150,7 @@ namespace MT0214
 		private void subPrint()
 		{
 			try {
+				mobjDoc.PrintController = new StandardPrintController();	// Mono のプレビューが残した PreviewPrintController を使わない
 				mobjDoc.Print();
 			} catch (Exception ex) {
 				MessageBox.Show(ex.Message, ModMT0214_Main.gHeaderTitle);
