@@ -38,6 +38,11 @@ public class EntryTests
 			Raise(to, "OnLostFocus", EventArgs.Empty);
 			Assert.Equal("本店", Lbl(frm, "lbl3店舗NmTo"));
 			Assert.Equal("範囲指定が正しくありません", Ui.Msg(frm));
+
+			// コードは数値で比べる (2 ～ 10 は正しい範囲)
+			to.Text = "10";
+			Raise(to, "OnLostFocus", EventArgs.Empty);
+			Assert.Equal("", Ui.Msg(frm));
 		});
 	}
 
@@ -140,13 +145,40 @@ public class EntryTests
 			Key(to, Keys.Return);
 			from.Text = "2026/12"; to.Text = "2026/11";
 			Key(to, Keys.Return);
-			Assert.Equal(2, Ui.Messages.Count);
+			// 不正な年月 (: の打ち間違い) も注意で断る
+			to.Text = "2026:12";
+			Key(to, Keys.Return);
+			Assert.Equal(3, Ui.Messages.Count);
 			Assert.Equal("2027/01/20", dTo.Text);
 
 			// カレンダーで選んだ年月はその月の初日～月末
 			Raise(Ui.Get<ComboBox>(frm, "cboS4"), "OnDropDown", EventArgs.Empty);
 			Pick(Ui.Get<MonthCalendar>(frm, "mclMCalenderFrom"), new DateTime(2028, 2, 10));
 			Assert.Equal(new[] { "2028/02", "2028/02/01", "2028/02/29" }, new[] { from.Text, dFrom.Text, dTo.Text });
+		});
+	}
+
+	[Fact]
+	public void YearMonth_FromOnly_SetsTheDatesOnEnterNotOnEachKey()
+	{
+		Ui.Run(frm =>
+		{
+			// 画面定義で年月の To 入力なし
+			ModMT0214_Main.gudt項目Data[24].mintToTxtFlag = 0;
+			TextBox from = Ui.Box(frm, "txt24年月From"), dFrom = Ui.Box(frm, "txt1日付From"), dTo = Ui.Box(frm, "txt1日付To");
+			dFrom.Text = "2026/12/05"; dTo.Text = "2026/12/10";
+			from.Text = "";
+			Key(from, Keys.D2);
+			from.Text = "2026:";
+			Key(from, Keys.D1);
+			Assert.Equal(new[] { "2026/12/05", "2026/12/10" }, new[] { dFrom.Text, dTo.Text });
+
+			from.Text = "2026/11";
+			Key(from, Keys.Return);
+			Assert.Equal(new[] { "2026/11/01", "2026/11/30" }, new[] { dFrom.Text, dTo.Text });
+			// 不正な年月の Enter でも落ちない
+			from.Text = "2026:12";
+			Key(from, Keys.Return);
 		});
 	}
 }

@@ -63,6 +63,7 @@ namespace MT0214
                         ModMT0214_Main.gintPrintType = 1;
                         //報告書印刷＆閉じる
                         DispFrm.ShowDialog();
+                        DispFrm.Dispose();
                         DispFrm = null;
                     }
                 }
@@ -107,6 +108,7 @@ namespace MT0214
                         ModMT0214_Main.gintPrintType = 2;
                         //報告書印刷＆閉じる
                         DispFrm.ShowDialog();
+                        DispFrm.Dispose();
                         DispFrm = null;
                     }
                 }
@@ -164,6 +166,7 @@ namespace MT0214
                             ModMT0214_Main.gintPrintType = 3;
                             //報告書印刷＆閉じる
                             DispFrm.ShowDialog();
+                            DispFrm.Dispose();
                             DispFrm = null;
                         }
                     }

@@ -345,12 +345,12 @@ namespace MT0214
 					ModMT0214_Main.gobjSystm.mudtSYSTM[0].mintKAISYA = ModMT0214_Main.gintIni会社;
 					if (ModMT0214_Main.gobjSystm.fncシステム_get()) {
 						int strWORK1, strWORK2;
-						strWORK1 = Conversions.ToInteger(Strings.Replace(txt24年月From.Text.Trim(), "/", "", 1, -1, CompareMethod.Binary));
+						int.TryParse(Strings.Replace(txt24年月From.Text.Trim(), "/", "", 1, -1, CompareMethod.Binary), out strWORK1);
 						if (ModMT0214_Main.gudt項目Data[C_年月].mintToTxtFlag == 1) {
-							strWORK2 = Conversions.ToInteger(Strings.Replace(txt24年月To.Text.Trim(), "/", "", 1, -1, CompareMethod.Binary));
+							int.TryParse(Strings.Replace(txt24年月To.Text.Trim(), "/", "", 1, -1, CompareMethod.Binary), out strWORK2);
 						}
 						else {
-							strWORK2 = Conversions.ToInteger(Strings.Replace(txt24年月From.Text.Trim(), "/", "", 1, -1, CompareMethod.Binary));
+							int.TryParse(Strings.Replace(txt24年月From.Text.Trim(), "/", "", 1, -1, CompareMethod.Binary), out strWORK2);
 						}
 
 						ModMT0214_Main.g日付管理.mint期首 = ModMT0214_Main.gobjSystm.mudtSYSTM[0].mintHAJIME;
@@ -363,19 +363,21 @@ namespace MT0214
 						}
 						else {
 							var objCom = ModMT0214_Main.gobjCommDB;
-							objCom.FncGET_MSG(Convert.ToInt32(C_レジ番号), Convert.ToInt32(C_レジ番号));
+							if (objCom.FncGET_MSG(Convert.ToInt32(C_レジ番号), Convert.ToInt32(C_レジ番号))) {
+								Interaction.MsgBox(objCom.mstrMsg_1, MsgBoxStyle.OkOnly, "注意");
+							}
 							objCom = null;
 						}
 					}
-				}
 
-				sub修正(txt24年月From.Text);
+					sub修正(txt24年月From.Text);
+				}
 			}
 		}
 		private void sub修正(string strWORK)
 		{
-			ModMT0214_Main.gobj日付管理.mintStart年月度 = Conversions.ToInteger(Strings.Replace(strWORK, "/", "", 1, -1, CompareMethod.Binary));
-			ModMT0214_Main.gobj日付管理.mintEnd年月度 = Conversions.ToInteger(Strings.Replace(strWORK, "/", "", 1, -1, CompareMethod.Binary));
+			int.TryParse(Strings.Replace(strWORK, "/", "", 1, -1, CompareMethod.Binary), out ModMT0214_Main.gobj日付管理.mintStart年月度);
+			int.TryParse(Strings.Replace(strWORK, "/", "", 1, -1, CompareMethod.Binary), out ModMT0214_Main.gobj日付管理.mintEnd年月度);
 			ModMT0214_Main.gobj日付管理.Fnc年月範囲取得();
 			txt1日付From.Text = Strings.Format(ModMT0214_Main.gobj日付管理.mintStart月日付, "0000/00/00");
 			txt1日付To.Text = Strings.Format(ModMT0214_Main.gobj日付管理.mintEnd月日付, "0000/00/00");
@@ -389,8 +391,8 @@ namespace MT0214
 				ModMT0214_Main.gobjSystm.mudtSYSTM[0].mintKAISYA = ModMT0214_Main.gintIni会社;
 				if (ModMT0214_Main.gobjSystm.fncシステム_get()) {
 					int strWORK1, strWORK2;
-					strWORK1 = Conversions.ToInteger(Strings.Replace(txt24年月From.Text.Trim(), "/", "", 1, -1, CompareMethod.Binary));
-					strWORK2 = Conversions.ToInteger(Strings.Replace(txt24年月To.Text.Trim(), "/", "", 1, -1, CompareMethod.Binary));
+					int.TryParse(Strings.Replace(txt24年月From.Text.Trim(), "/", "", 1, -1, CompareMethod.Binary), out strWORK1);
+					int.TryParse(Strings.Replace(txt24年月To.Text.Trim(), "/", "", 1, -1, CompareMethod.Binary), out strWORK2);
 					ModMT0214_Main.g日付管理.mint期首 = ModMT0214_Main.gobjSystm.mudtSYSTM[0].mintHAJIME;
 					ModMT0214_Main.g日付管理.mint締日 = ModMT0214_Main.gobjSystm.mudtSYSTM[0].mintSIME;
 					ModMT0214_Main.g日付管理.mintStart年月度 = strWORK1;

@@ -198,7 +198,7 @@ namespace MT0214
 				CntFP.mcntFPintPbar[1] = intCount;
 				CntFP.cntsubFP_Disp(6);
 
-				strLine = " ";
+				strLine = "";
 				strLine = strLine + Conversions.ToString(Conversions.ToInteger(row["TENPO"])) + ",";
 				strLine = strLine + Conversions.ToString(row["TENPONM"]) + ",";
 				strLine = strLine + Conversions.ToString(Conversions.ToInteger(row["SIIRE"])) + ",";
@@ -240,7 +240,7 @@ namespace MT0214
 				{
 					if (ModMT0214_Main.gudt項目Data[3].mintToTxtFlag == 1)
 					{
-						if (string.CompareOrdinal(txt15レジ番号From.Text, txt15レジ番号To.Text) == 0)
+						if (string.CompareOrdinal(txt3店舗From.Text, txt3店舗To.Text) == 0)
 						{
 							frmGet.mlngInCond1_From = Conversions.ToLong(txt3店舗From.Text);
 							frmGet.mlngInCond1_To = Conversions.ToLong(txt3店舗To.Text);
@@ -607,7 +607,7 @@ namespace MT0214
 			}
 
 			//範囲チェック
-			if (string.CompareOrdinal(txt3店舗From.Text, txt3店舗To.Text) > 0)
+			if (!(mblnChk_Cancel || txt3店舗To.NnsErrValue) && Conversions.ToLong(txt3店舗From.Text) > Conversions.ToLong(txt3店舗To.Text))
 			{
 				clsCommDB.mclsCommDB gobjWork = ModMT0214_Main.gobjCommDB;
 				if (gobjWork.FncGET_MSG(16, 16))
