@@ -8,7 +8,6 @@ namespace MT0214
     public partial class mFrmMT0214
     {
         #region txt27発注日付From_KeyDown
-        #line hidden
         private void txt27発注日付From_KeyDown(System.Object eventSender, KeyEventArgs eventArgs)
         {
             if (ModMT0214_Main.gudt項目Data[C_発注日付].mintCopyFlag == 1 && (eventArgs.KeyCode == Keys.Return || eventArgs.KeyCode == Keys.Tab))
@@ -21,7 +20,6 @@ namespace MT0214
         }
         #endregion
         #region txt28ダミー1From_KeyDown
-        #line hidden
         private void txt28ダミー1From_KeyDown(System.Object eventSender, KeyEventArgs eventArgs)
         {
             if (ModMT0214_Main.gudt項目Data[28].mintCopyFlag == 1 && (eventArgs.KeyCode == Keys.Return || eventArgs.KeyCode == Keys.Tab))
@@ -34,7 +32,6 @@ namespace MT0214
         }
         #endregion
         #region txt29ダミー2From_KeyDown
-        #line hidden
         private void txt29ダミー2From_KeyDown(System.Object eventSender, KeyEventArgs eventArgs)
         {
             if (ModMT0214_Main.gudt項目Data[C_ダミー2].mintCopyFlag == 1 && (eventArgs.KeyCode == Keys.Return || eventArgs.KeyCode == Keys.Tab))
@@ -47,7 +44,6 @@ namespace MT0214
         }
         #endregion
         #region txt30ダミー3From_KeyDown
-        #line hidden
         private void txt30ダミー3From_KeyDown(System.Object eventSender, KeyEventArgs eventArgs)
         {
             if (ModMT0214_Main.gudt項目Data[C_ダミー3].mintCopyFlag == 1 && (eventArgs.KeyCode == Keys.Return || eventArgs.KeyCode == Keys.Tab))
@@ -61,7 +57,6 @@ namespace MT0214
         #endregion
 
         #region subHomeCalender
-        #line hidden
         private void subHomeCalender()
         {
             //ファンクションキーIDに紐づくtextboxで判定をとる
@@ -119,7 +114,6 @@ namespace MT0214
         #endregion
 
         #region subTextBox_DoubleClick
-        #line hidden
         private void subTextBox_DoubleClick(System.Object eventSender, System.EventArgs eventArgs)
         {
             //ダブルクリックでカレンダー呼出
@@ -150,7 +144,6 @@ namespace MT0214
         }
         #endregion
         #region subCalender_show
-        #line hidden
         private void subCalender_show(int intMode, int intcboNo, int intIndex)
         {
             if (intMode == 0)
@@ -179,21 +172,18 @@ namespace MT0214
         }
         #endregion
         #region mclMCalenderFrom_DateSelected
-        #line hidden
         private void mclMCalenderFrom_DateSelected(System.Object eventSender, DateRangeEventArgs eventArgs)
         {
             subCalender_close(intMode_S, ModMT0214_Main.gudtKey項目[mintcboNo]);
         }
         #endregion
         #region mclMCalenderTo_DateSelected
-        #line hidden
         private void mclMCalenderTo_DateSelected(System.Object eventSender, DateRangeEventArgs eventArgs)
         {
             subCalender_close(intMode_E, ModMT0214_Main.gudtKey項目[mintcboNo]);
         }
         #endregion
         #region subCalender_close
-        #line hidden
         private void subCalender_close(int intMode, int intIndex)
         {
             if (intIndex == 0)
@@ -235,8 +225,7 @@ namespace MT0214
             }
         }
         #endregion
-        #region 初期化
-        #line hidden
+        #region fncChangeTagNo
         private int fncChangeTagNo(int intTAG)
         {
             int functionReturnValue;
@@ -254,7 +243,6 @@ namespace MT0214
         }
         #endregion
         #region subMainDataTable_Set
-        #line hidden
         private void subMainDataTable_Set()
         {
 
@@ -292,8 +280,7 @@ namespace MT0214
 
         }
         #endregion
-        #region subGetStoreNM
-        #line hidden
+        #region subGetTenpoNM
         private void subGetTenpoNM()
         {
 
@@ -313,7 +300,7 @@ namespace MT0214
         }
         #endregion
 
-        #region subGetTenpoNM
+        #region subGetDbnriNM～subGetTantoNM
         private void subGetDbnriNM()
         {
 
@@ -453,7 +440,6 @@ namespace MT0214
 
 
         #region subGetRegmfNM
-        #line hidden
         private void subGetRegmfNM()
         {
 
@@ -475,8 +461,7 @@ namespace MT0214
         }
         #endregion
 
-        #region subGetRegmfNM
-        #line hidden
+        #region subGetSnameNM
         private void subGetSnameNM()
         {
 
@@ -497,7 +482,6 @@ namespace MT0214
         }
         #endregion
         #region subdtbData_To_dtbMain_Syori
-        #line hidden
         private void subdtbData_To_dtbMain_Syori()
         {
             int RecCnt;
@@ -511,7 +495,6 @@ namespace MT0214
         #endregion
 
         #region subRowData_Syori
-        #line hidden
         private void subRowData_Syori(DataRow DRow)
         {
             object[] subKey = new object[2];
@@ -546,7 +529,6 @@ namespace MT0214
         #endregion
 
         #region subTableDataGet
-        #line hidden
         private void subTableDataGet(int intCD)
         {
             object[] subKey = new object[1];
@@ -570,7 +552,6 @@ namespace MT0214
         #endregion
 
         #region subMain_Insert
-        #line hidden
         private void subMain_Insert(DataRow rowFind)
         {
             DataRow insRow = ModMT0214_Main.gdbtMain.NewRow();
@@ -592,7 +573,6 @@ namespace MT0214
         }
         #endregion
         #region subMain_Update
-        #line hidden
         private void subMain_Update(DataRow rowFind)
         {
             rowFind["KENSU"] = Convert.ToDecimal(rowFind["KENSU"]) + ModMT0214_Main.gItemData.intKensu;
@@ -604,7 +584,6 @@ namespace MT0214
         #endregion
 
         #region subSIIRETableDataGet
-        #line hidden
         private void subSIIRETableDataGet(int intCD)
         {
             bool booRtnCode;
@@ -640,7 +619,6 @@ namespace MT0214
         }
         #endregion
         #region cboS_SelectedIndexChanged
-        #line hidden
         private void cboS_SelectedIndexChanged(System.Object eventSender, System.EventArgs eventArgs)
         {
             int intTag = System.Convert.ToInt32(((ComboBox)eventSender).Tag);
@@ -650,7 +628,6 @@ namespace MT0214
         }
         #endregion
         #region cboE_SelectedIndexChanged
-        #line hidden
         private void cboE_SelectedIndexChanged(System.Object eventSender, System.EventArgs eventArgs)
         {
             int intTag = System.Convert.ToInt32(((ComboBox)eventSender).Tag);
@@ -660,7 +637,6 @@ namespace MT0214
         }
         #endregion
         #region subSelectedIndexChanged
-        #line hidden
         private void subSelectedIndexChanged(int intMode, int intcboNo, int intIndex)
         {
             DataRow DRow = null;
@@ -682,7 +658,6 @@ namespace MT0214
         }
         #endregion
         #region cboS_DropDown
-        #line hidden
         private void cboS_DropDown(System.Object eventSender, System.EventArgs eventArgs)
         {
             int intTag = System.Convert.ToInt32(((ComboBox)eventSender).Tag);
@@ -691,7 +666,6 @@ namespace MT0214
         }
         #endregion
         #region cboE_DropDown
-        #line hidden
         private void cboE_DropDown(System.Object eventSender, System.EventArgs eventArgs)
         {
             int intTag = System.Convert.ToInt32(((ComboBox)eventSender).Tag);
@@ -700,7 +674,6 @@ namespace MT0214
         }
         #endregion
         #region subDropDown
-        #line hidden
         private void subDropDown(int intMode, int intcboNo, int intIndex)
         {
             mintkey = ModMT0214_Main.gudtKey項目[intcboNo];
@@ -733,7 +706,6 @@ namespace MT0214
         }
         #endregion
         #region cboS_DropDownClose
-        #line hidden
         private void cboS_DropDownClose(System.Object eventSender, System.EventArgs eventArgs)
         {
             int intTag = System.Convert.ToInt32(((ComboBox)eventSender).Tag);
@@ -741,7 +713,6 @@ namespace MT0214
         }
         #endregion
         #region cboE_DropDownClose
-        #line hidden
         private void cboE_DropDownClose(System.Object eventSender, System.EventArgs eventArgs)
         {
             int intTag = System.Convert.ToInt32(((ComboBox)eventSender).Tag);
@@ -749,7 +720,6 @@ namespace MT0214
         }
         #endregion
         #region subDropDownClose
-        #line hidden
         private void subDropDownClose(int intMode, int intcboNo, int intIndex)
         {
             //ドロップダウンリスト時、大きく表示したコントロールを元に戻す
@@ -769,7 +739,6 @@ namespace MT0214
         }
         #endregion
         #region fncGetTable
-        #line hidden
         private int fncGetTable(int intKey, ref DataTable gdtbTable)
         {
 
@@ -855,7 +824,6 @@ namespace MT0214
         }
         #endregion
         #region fnc検索項目数
-        #line hidden
         private int fnc検索項目数()
         {
 
@@ -881,7 +849,6 @@ namespace MT0214
 
         #endregion
         #region コンボボタン作成
-        #line hidden
         private void subコンボボタン(int intFlag_Count)
         {
             //'作成ボタン数
@@ -920,7 +887,6 @@ namespace MT0214
         }
         #endregion
         #region subApparentCombo
-        #line hidden
         private void subApparentCombo(int intKey, int intcboNo)
         {
             //非活性でコントロールを非表示にする
