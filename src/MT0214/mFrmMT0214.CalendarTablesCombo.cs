@@ -683,7 +683,7 @@ namespace MT0214
                 intSaveLeft = _with5.Left;
                 intSaveSize = _with5.Width;
                 _with5.SetBounds(cntTextBox[intIndex].Left, _with5.Top, intSaveLeft - cntTextBox[intIndex].Left + _with5.Size.Width, _with5.Height);
-                _with5.MaxDropDownItems = C_商品;
+                _with5.MaxDropDownItems = 10;
 
                 if (fncGetTable(intIndex, ref ModMT0214_Main.gdtbTale) == intCalender)
                 {
@@ -696,7 +696,7 @@ namespace MT0214
                 intSaveLeft = _with6.Left;
                 intSaveSize = _with6.Width;
                 _with6.SetBounds(cntTextBox[intIndex + C_ダミー3].Left, _with6.Top, intSaveLeft - cntTextBox[intIndex + C_ダミー3].Left + _with6.Size.Width, _with6.Height);
-                _with6.MaxDropDownItems = C_商品;
+                _with6.MaxDropDownItems = 10;
 
                 if (fncGetTable(intIndex, ref ModMT0214_Main.gdtbTale) == intCalender)
                 {

@@ -46,7 +46,7 @@ namespace MT0214
 			int intStatus;
 
 			clsCommDB.mclsCommDB gobjWork = ModMT0214_Main.gobjCommDB;
-			if (gobjWork.FncGET_MSG(C_入荷日付, C_入荷日付))
+			if (gobjWork.FncGET_MSG(26, 26))
 			{
 				CntFP.mcntFPstrMsg = gobjWork.mstrMsg_1;
 			}
@@ -77,7 +77,7 @@ namespace MT0214
 					if (fncCSV_Write_Item())
 					{
 						clsCommDB.mclsCommDB gobjOk = ModMT0214_Main.gobjCommDB;
-						if (gobjOk.FncGET_MSG(C_発注日付, C_発注日付))
+						if (gobjOk.FncGET_MSG(27, 27))
 						{
 							CntFP.mcntFPstrMsg = gobjOk.mstrMsg_1;
 						}
@@ -90,7 +90,7 @@ namespace MT0214
 			else if (intStatus == 1)
 			{
 				clsCommDB.mclsCommDB gobjCancel = ModMT0214_Main.gobjCommDB;
-				if (gobjCancel.FncGET_MSG(C_特売, C_特売))
+				if (gobjCancel.FncGET_MSG(21, 21))
 				{
 					CntFP.mcntFPstrMsg = gobjCancel.mstrMsg_1;
 				}
@@ -100,7 +100,7 @@ namespace MT0214
 			else if (intStatus == 2)
 			{
 				clsCommDB.mclsCommDB gobjOpenErr = ModMT0214_Main.gobjCommDB;
-				if (gobjOpenErr.FncGET_MSG(C_委託, C_委託))
+				if (gobjOpenErr.FncGET_MSG(22, 22))
 				{
 					CntFP.mcntFPstrMsg = gobjOpenErr.mstrMsg_1;
 				}
@@ -110,7 +110,7 @@ namespace MT0214
 			else
 			{
 				clsCommDB.mclsCommDB gobjErr = ModMT0214_Main.gobjCommDB;
-				if (gobjErr.FncGET_MSG(C_伝票番号, C_伝票番号))
+				if (gobjErr.FncGET_MSG(20, 20))
 				{
 					CntFP.mcntFPstrMsg = gobjErr.mstrMsg_1;
 				}
@@ -139,7 +139,7 @@ namespace MT0214
 			else
 			{
 				clsCommDB.mclsCommDB gobjWork = ModMT0214_Main.gobjCommDB;
-				if (gobjWork.FncGET_MSG(C_伝票番号, C_伝票番号))
+				if (gobjWork.FncGET_MSG(20, 20))
 				{
 					Interaction.MsgBox(gobjWork.mstrMsg_1, MsgBoxStyle.OkOnly, null);
 				}
@@ -170,7 +170,7 @@ namespace MT0214
 			else
 			{
 				clsCommDB.mclsCommDB gobjWork = ModMT0214_Main.gobjCommDB;
-				if (gobjWork.FncGET_MSG(C_伝票番号, C_伝票番号))
+				if (gobjWork.FncGET_MSG(20, 20))
 				{
 					Interaction.MsgBox(gobjWork.mstrMsg_1, MsgBoxStyle.OkOnly, null);
 				}
@@ -212,7 +212,7 @@ namespace MT0214
 				if (!ModMT0214_Main.gobjCommDB.pfcCSV_Write_Item(ModMT0214_Main.gstrPGMID, true, strLine))
 				{
 					clsCommDB.mclsCommDB gobjWork = ModMT0214_Main.gobjCommDB;
-					if (gobjWork.FncGET_MSG(C_伝票番号, C_伝票番号))
+					if (gobjWork.FncGET_MSG(20, 20))
 					{
 						Interaction.MsgBox(gobjWork.mstrMsg_1, MsgBoxStyle.OkOnly, null);
 					}

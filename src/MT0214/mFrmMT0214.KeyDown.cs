@@ -363,7 +363,7 @@ namespace MT0214
 						}
 						else {
 							var objCom = ModMT0214_Main.gobjCommDB;
-							if (objCom.FncGET_MSG(Convert.ToInt32(C_レジ番号), Convert.ToInt32(C_レジ番号))) {
+							if (objCom.FncGET_MSG(15, 15)) {
 								Interaction.MsgBox(objCom.mstrMsg_1, MsgBoxStyle.OkOnly, "注意");
 							}
 							objCom = null;
@@ -403,7 +403,7 @@ namespace MT0214
 					}
 					else {
 						var objCom = ModMT0214_Main.gobjCommDB;
-						if (objCom.FncGET_MSG(Convert.ToInt32(C_レジ番号), Convert.ToInt32(C_レジ番号))) {
+						if (objCom.FncGET_MSG(15, 15)) {
 							Interaction.MsgBox(objCom.mstrMsg_1, MsgBoxStyle.OkOnly, "注意");
 						}
 						objCom = null;

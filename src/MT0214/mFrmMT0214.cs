@@ -258,7 +258,7 @@ namespace MT0214
 				
 				var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
 
-				if (CS0014LOGIC_MSG.FncGET_MSG(C_ダミー2, C_ダミー2) == true)
+				if (CS0014LOGIC_MSG.FncGET_MSG(29, 29) == true)
 				{
 					this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
 				}
@@ -267,7 +267,7 @@ namespace MT0214
 			} else if (intChk == 1) {
 				var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
 
-				if (CS0014LOGIC_MSG.FncGET_MSG(C_特売, C_特売) == true)
+				if (CS0014LOGIC_MSG.FncGET_MSG(21, 21) == true)
 				{
 					this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
 				}
@@ -276,7 +276,7 @@ namespace MT0214
 			} else if (intChk == 2) {
 				var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
 
-				if (CS0014LOGIC_MSG.FncGET_MSG(C_移動先店舗, C_移動先店舗) == true)
+				if (CS0014LOGIC_MSG.FncGET_MSG(23, 23) == true)
 				{
 					this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
 				}
@@ -285,7 +285,7 @@ namespace MT0214
 			} else {
 				var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
 
-				if (CS0014LOGIC_MSG.FncGET_MSG(C_伝票番号, C_伝票番号) == true)
+				if (CS0014LOGIC_MSG.FncGET_MSG(20, 20) == true)
 				{
 					this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
 				}
