@@ -55,7 +55,7 @@ namespace MT0214
 		public static DataTable gdtbTanto;
 		public static DataTable gdtbRegmf;
 		public static DataTable gdtbSname;
-		public static DataTable gdtbTale;
+		public static DataTable gdtbTable;
 		public static DataTable gDBTableM;
 		public static DataTable gDBTableT;
 

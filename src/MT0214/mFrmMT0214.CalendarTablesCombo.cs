@@ -118,17 +118,17 @@ namespace MT0214
         {
             //ダブルクリックでカレンダー呼出
             int intTag = Convert.ToInt32(((TextBox)eventSender).Tag);
-            int mintcboNo = fncChangeTagNo(intTag);
-            mintkey = mintcboNo;
+            int intIndex = fncChangeTagNo(intTag);
+            mintkey = intIndex;
 
-            switch (mintcboNo)
+            switch (intIndex)
             {
                 case 1:
                 case C_年月:
                 case C_伝票日付:
                 case C_入荷日付:
                 case 27:
-                    subCalender_show(intMode_S, 0, mintcboNo);
+                    subCalender_show(intMode_S, 0, intIndex);
                     break;
 
 
@@ -137,7 +137,7 @@ namespace MT0214
                 case 55:
                 case 56:
                 case 57:
-                    subCalender_show(intMode_E, 0, mintcboNo);
+                    subCalender_show(intMode_E, 0, intIndex);
                     break;
             }
 
@@ -586,7 +586,7 @@ namespace MT0214
         #region subSIIRETableDataGet
         private void subSIIRETableDataGet(int intCD)
         {
-            bool booRtnCode;
+            bool blnRtnCode;
 
             ModMT0214_Main.gobjSiire.mudtSIIRE = new clsSIIRE.mclsSIIRE.Data[1];
 
@@ -596,8 +596,8 @@ namespace MT0214
 
             with_1.mudtSIIRE[0].mintCD = intCD;
 
-            booRtnCode = ModMT0214_Main.gobjSiire.fnc仕入先_get();
-            if (booRtnCode == true)
+            blnRtnCode = ModMT0214_Main.gobjSiire.fnc仕入先_get();
+            if (blnRtnCode == true)
             {
                 ModMT0214_Main.gItemData.strSiireNM = with_1.mudtSIIRE[0].mstrNM;
                 ModMT0214_Main.gItemData.intEOSTESU1 = with_1.mudtSIIRE[0].mintEOSTESU1;
@@ -640,17 +640,17 @@ namespace MT0214
         private void subSelectedIndexChanged(int intMode, int intcboNo, int intIndex)
         {
             DataRow DRow = null;
-            if (fncGetTable(intIndex, ref ModMT0214_Main.gdtbTale) == intTable)
+            if (fncGetTable(intIndex, ref ModMT0214_Main.gdtbTable) == intTable)
             {
                 if (intMode == intMode_S)
                 {
-                    DRow = ModMT0214_Main.gdtbTale.Rows[udt_cboS[intcboNo].SelectedIndex];
+                    DRow = ModMT0214_Main.gdtbTable.Rows[udt_cboS[intcboNo].SelectedIndex];
                     cntTextBox[intIndex].Text = Convert.ToString(DRow["CD"]);
                     cntlbl[intIndex].Text = DRow["NM"].ToString();
                 }
                 else
                 {
-                    DRow = ModMT0214_Main.gdtbTale.Rows[udt_cboE[intcboNo].SelectedIndex];
+                    DRow = ModMT0214_Main.gdtbTable.Rows[udt_cboE[intcboNo].SelectedIndex];
                     cntTextBox[intIndex + C_ダミー3].Text = Convert.ToString(DRow["CD"]);
                     cntlbl[intIndex + C_ダミー3].Text = DRow["NM"].ToString();
                 }
@@ -685,7 +685,7 @@ namespace MT0214
                 _with5.SetBounds(cntTextBox[intIndex].Left, _with5.Top, intSaveLeft - cntTextBox[intIndex].Left + _with5.Size.Width, _with5.Height);
                 _with5.MaxDropDownItems = 10;
 
-                if (fncGetTable(intIndex, ref ModMT0214_Main.gdtbTale) == intCalender)
+                if (fncGetTable(intIndex, ref ModMT0214_Main.gdtbTable) == intCalender)
                 {
                     subCalender_show(intMode_S, intcboNo, intIndex);
                 }
@@ -698,7 +698,7 @@ namespace MT0214
                 _with6.SetBounds(cntTextBox[intIndex + C_ダミー3].Left, _with6.Top, intSaveLeft - cntTextBox[intIndex + C_ダミー3].Left + _with6.Size.Width, _with6.Height);
                 _with6.MaxDropDownItems = 10;
 
-                if (fncGetTable(intIndex, ref ModMT0214_Main.gdtbTale) == intCalender)
+                if (fncGetTable(intIndex, ref ModMT0214_Main.gdtbTable) == intCalender)
                 {
                     subCalender_show(intMode_E, intcboNo, intIndex);
                 }
@@ -739,7 +739,7 @@ namespace MT0214
         }
         #endregion
         #region fncGetTable
-        private int fncGetTable(int intKey, ref DataTable gdtbTable)
+        private int fncGetTable(int intKey, ref DataTable dtbTable)
         {
 
             switch (intKey)
@@ -767,33 +767,33 @@ namespace MT0214
                     return intNothing;
                 case 3:
                 case 23:
-                    gdtbTable = ModMT0214_Main.gdtbTenpo;
+                    dtbTable = ModMT0214_Main.gdtbTenpo;
                     return intTable;
                 case 4:
-                    gdtbTable = ModMT0214_Main.gdtbDbnri;
+                    dtbTable = ModMT0214_Main.gdtbDbnri;
                     return intTable;
                 case 5:
-                    gdtbTable = ModMT0214_Main.gdtbBunri;
+                    dtbTable = ModMT0214_Main.gdtbBunri;
                     return intTable;
                 case 6:
-                    gdtbTable = ModMT0214_Main.gdtbBumon;
+                    dtbTable = ModMT0214_Main.gdtbBumon;
                     return intTable;
                 case 7:
-                    gdtbTable = ModMT0214_Main.gdtbSiire;
+                    dtbTable = ModMT0214_Main.gdtbSiire;
                     return intTable;
 
                 case 8:
-                    gdtbTable = ModMT0214_Main.gdtbMaker;
+                    dtbTable = ModMT0214_Main.gdtbMaker;
                     return intTable;
 
                 case 9:
-                    gdtbTable = ModMT0214_Main.gdtbClass;
+                    dtbTable = ModMT0214_Main.gdtbClass;
                     return intTable;
                 case 10:
                     return intNothing;
 
                 case 11:
-                    gdtbTable = ModMT0214_Main.gdtbTanto;
+                    dtbTable = ModMT0214_Main.gdtbTanto;
                     return intTable;
 
                 case 12:
@@ -813,7 +813,7 @@ namespace MT0214
                     return intNothing;
 
                 case 15:
-                    gdtbTable = ModMT0214_Main.gdtbRegmf;
+                    dtbTable = ModMT0214_Main.gdtbRegmf;
                     return intTable;
 
 

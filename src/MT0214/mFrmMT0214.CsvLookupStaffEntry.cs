@@ -45,12 +45,12 @@ namespace MT0214
 			string strFileName;
 			int intStatus;
 
-			clsCommDB.mclsCommDB gobjWork = ModMT0214_Main.gobjCommDB;
-			if (gobjWork.FncGET_MSG(26, 26))
+			clsCommDB.mclsCommDB objWork = ModMT0214_Main.gobjCommDB;
+			if (objWork.FncGET_MSG(26, 26))
 			{
-				CntFP.mcntFPstrMsg = gobjWork.mstrMsg_1;
+				CntFP.mcntFPstrMsg = objWork.mstrMsg_1;
 			}
-			gobjWork = null;
+			objWork = null;
 			CntFP.cntsubFP_Disp(5);
 
 			ModMT0214_Main.gobjCommDB.mstrCSV_Write_Title = Strings.Replace(ModMT0214_Main.gHeaderTitle, "\u3000", "", 1, -1, CompareMethod.Binary) + "ＣＳＶ書出し";
@@ -76,12 +76,12 @@ namespace MT0214
 				{
 					if (fncCSV_Write_Item())
 					{
-						clsCommDB.mclsCommDB gobjOk = ModMT0214_Main.gobjCommDB;
-						if (gobjOk.FncGET_MSG(27, 27))
+						clsCommDB.mclsCommDB objOk = ModMT0214_Main.gobjCommDB;
+						if (objOk.FncGET_MSG(27, 27))
 						{
-							CntFP.mcntFPstrMsg = gobjOk.mstrMsg_1;
+							CntFP.mcntFPstrMsg = objOk.mstrMsg_1;
 						}
-						gobjOk = null;
+						objOk = null;
 						CntFP.cntsubFP_Disp(5);
 						ModMT0214_Main.gstrIniCSV_WRITE_PATHLast = ModMT0214_Main.gobjCommDB.mstrCSV_Write_Path;
 					}
@@ -89,33 +89,33 @@ namespace MT0214
 			}
 			else if (intStatus == 1)
 			{
-				clsCommDB.mclsCommDB gobjCancel = ModMT0214_Main.gobjCommDB;
-				if (gobjCancel.FncGET_MSG(21, 21))
+				clsCommDB.mclsCommDB objCancel = ModMT0214_Main.gobjCommDB;
+				if (objCancel.FncGET_MSG(21, 21))
 				{
-					CntFP.mcntFPstrMsg = gobjCancel.mstrMsg_1;
+					CntFP.mcntFPstrMsg = objCancel.mstrMsg_1;
 				}
 				CntFP.cntsubFP_Disp(5);
-				gobjCancel = null;
+				objCancel = null;
 			}
 			else if (intStatus == 2)
 			{
-				clsCommDB.mclsCommDB gobjOpenErr = ModMT0214_Main.gobjCommDB;
-				if (gobjOpenErr.FncGET_MSG(22, 22))
+				clsCommDB.mclsCommDB objOpenErr = ModMT0214_Main.gobjCommDB;
+				if (objOpenErr.FncGET_MSG(22, 22))
 				{
-					CntFP.mcntFPstrMsg = gobjOpenErr.mstrMsg_1;
+					CntFP.mcntFPstrMsg = objOpenErr.mstrMsg_1;
 				}
 				CntFP.cntsubFP_Disp(5);
-				gobjOpenErr = null;
+				objOpenErr = null;
 			}
 			else
 			{
-				clsCommDB.mclsCommDB gobjErr = ModMT0214_Main.gobjCommDB;
-				if (gobjErr.FncGET_MSG(20, 20))
+				clsCommDB.mclsCommDB objErr = ModMT0214_Main.gobjCommDB;
+				if (objErr.FncGET_MSG(20, 20))
 				{
-					CntFP.mcntFPstrMsg = gobjErr.mstrMsg_1;
+					CntFP.mcntFPstrMsg = objErr.mstrMsg_1;
 				}
 				CntFP.cntsubFP_Disp(5);
-				gobjErr = null;
+				objErr = null;
 			}
 		}
 
@@ -138,12 +138,12 @@ namespace MT0214
 			}
 			else
 			{
-				clsCommDB.mclsCommDB gobjWork = ModMT0214_Main.gobjCommDB;
-				if (gobjWork.FncGET_MSG(20, 20))
+				clsCommDB.mclsCommDB objWork = ModMT0214_Main.gobjCommDB;
+				if (objWork.FncGET_MSG(20, 20))
 				{
-					Interaction.MsgBox(gobjWork.mstrMsg_1, MsgBoxStyle.OkOnly, null);
+					Interaction.MsgBox(objWork.mstrMsg_1, MsgBoxStyle.OkOnly, null);
 				}
-				gobjWork = null;
+				objWork = null;
 				blnResult = false;
 			}
 			return blnResult;
@@ -169,12 +169,12 @@ namespace MT0214
 			}
 			else
 			{
-				clsCommDB.mclsCommDB gobjWork = ModMT0214_Main.gobjCommDB;
-				if (gobjWork.FncGET_MSG(20, 20))
+				clsCommDB.mclsCommDB objWork = ModMT0214_Main.gobjCommDB;
+				if (objWork.FncGET_MSG(20, 20))
 				{
-					Interaction.MsgBox(gobjWork.mstrMsg_1, MsgBoxStyle.OkOnly, null);
+					Interaction.MsgBox(objWork.mstrMsg_1, MsgBoxStyle.OkOnly, null);
 				}
-				gobjWork = null;
+				objWork = null;
 				blnResult = false;
 			}
 			return blnResult;
@@ -211,12 +211,12 @@ namespace MT0214
 
 				if (!ModMT0214_Main.gobjCommDB.pfcCSV_Write_Item(ModMT0214_Main.gstrPGMID, true, strLine))
 				{
-					clsCommDB.mclsCommDB gobjWork = ModMT0214_Main.gobjCommDB;
-					if (gobjWork.FncGET_MSG(20, 20))
+					clsCommDB.mclsCommDB objWork = ModMT0214_Main.gobjCommDB;
+					if (objWork.FncGET_MSG(20, 20))
 					{
-						Interaction.MsgBox(gobjWork.mstrMsg_1, MsgBoxStyle.OkOnly, null);
+						Interaction.MsgBox(objWork.mstrMsg_1, MsgBoxStyle.OkOnly, null);
 					}
-					gobjWork = null;
+					objWork = null;
 					blnResult = false;
 					break;
 				}
@@ -375,12 +375,12 @@ namespace MT0214
 						}
 						else
 						{
-							clsCommDB.mclsCommDB gobjWork = ModMT0214_Main.gobjCommDB;
-							if (gobjWork.FncGET_MSG(31, 31))
+							clsCommDB.mclsCommDB objWork = ModMT0214_Main.gobjCommDB;
+							if (objWork.FncGET_MSG(31, 31))
 							{
-								Interaction.MsgBox(gobjWork.mstrMsg_1, MsgBoxStyle.OkOnly, null);
+								Interaction.MsgBox(objWork.mstrMsg_1, MsgBoxStyle.OkOnly, null);
 							}
-							gobjWork = null;
+							objWork = null;
 							mblnERR_On = true;
 							subHome_Key_Down(0);
 						}
@@ -388,12 +388,12 @@ namespace MT0214
 				}
 				else
 				{
-					clsCommDB.mclsCommDB gobjCmnWork = ModMT0214_Main.gobjCommDB;
-					if (gobjCmnWork.FncGET_MSG(87, 87))
+					clsCommDB.mclsCommDB objCmnWork = ModMT0214_Main.gobjCommDB;
+					if (objCmnWork.FncGET_MSG(87, 87))
 					{
-						CntHP.mcntHP_NAME[9] = gobjCmnWork.mstrMsg_1;
+						CntHP.mcntHP_NAME[9] = objCmnWork.mstrMsg_1;
 					}
-					gobjCmnWork = null;
+					objCmnWork = null;
 					mblnERR_On = true;
 					subHome_Key_Down(0);
 				}
@@ -448,15 +448,15 @@ namespace MT0214
 				//範囲チェック
 				if (string.CompareOrdinal(txt1日付From.Text, txt1日付To.Text) > 0)
 				{
-					clsCommDB.mclsCommDB gobjWork = ModMT0214_Main.gobjCommDB;
-					if (gobjWork.FncGET_MSG(16, 16))
+					clsCommDB.mclsCommDB objWork = ModMT0214_Main.gobjCommDB;
+					if (objWork.FncGET_MSG(16, 16))
 					{
-						CntFP.mcntFPstrMsg = gobjWork.mstrMsg_1;
+						CntFP.mcntFPstrMsg = objWork.mstrMsg_1;
 					}
 					CntFP.cntsubFP_Disp(5);
 					txt1日付To.Focus();
 					mblnERR_On = true;
-					gobjWork = null;
+					objWork = null;
 				}
 				else
 				{
@@ -501,15 +501,15 @@ namespace MT0214
 				//範囲チェック
 				if (string.CompareOrdinal(txt2時間From.Text, txt2時間To.Text) > 0)
 				{
-					clsCommDB.mclsCommDB gobjWork = ModMT0214_Main.gobjCommDB;
-					if (gobjWork.FncGET_MSG(16, 16))
+					clsCommDB.mclsCommDB objWork = ModMT0214_Main.gobjCommDB;
+					if (objWork.FncGET_MSG(16, 16))
 					{
-						CntFP.mcntFPstrMsg = gobjWork.mstrMsg_1;
+						CntFP.mcntFPstrMsg = objWork.mstrMsg_1;
 					}
 					CntFP.cntsubFP_Disp(5);
 					txt2時間To.Focus();
 					mblnERR_On = true;
-					gobjWork = null;
+					objWork = null;
 				}
 				else
 				{
@@ -609,15 +609,15 @@ namespace MT0214
 			//範囲チェック
 			if (!(mblnChk_Cancel || txt3店舗To.NnsErrValue) && Conversions.ToLong(txt3店舗From.Text) > Conversions.ToLong(txt3店舗To.Text))
 			{
-				clsCommDB.mclsCommDB gobjWork = ModMT0214_Main.gobjCommDB;
-				if (gobjWork.FncGET_MSG(16, 16))
+				clsCommDB.mclsCommDB objWork = ModMT0214_Main.gobjCommDB;
+				if (objWork.FncGET_MSG(16, 16))
 				{
-					CntFP.mcntFPstrMsg = gobjWork.mstrMsg_1;
+					CntFP.mcntFPstrMsg = objWork.mstrMsg_1;
 				}
 				CntFP.cntsubFP_Disp(5);
 				txt3店舗To.Focus();
 				mblnERR_On = true;
-				gobjWork = null;
+				objWork = null;
 			}
 			else
 			{

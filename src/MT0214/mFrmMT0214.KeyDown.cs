@@ -344,19 +344,19 @@ namespace MT0214
 					ModMT0214_Main.gobjSystm.mudtSYSTM = new clsSYSTM.mclsSYSTM.Data[1];
 					ModMT0214_Main.gobjSystm.mudtSYSTM[0].mintKAISYA = ModMT0214_Main.gintIni会社;
 					if (ModMT0214_Main.gobjSystm.fncシステム_get()) {
-						int strWORK1, strWORK2;
-						int.TryParse(Strings.Replace(txt24年月From.Text.Trim(), "/", "", 1, -1, CompareMethod.Binary), out strWORK1);
+						int intWORK1, intWORK2;
+						int.TryParse(Strings.Replace(txt24年月From.Text.Trim(), "/", "", 1, -1, CompareMethod.Binary), out intWORK1);
 						if (ModMT0214_Main.gudt項目Data[C_年月].mintToTxtFlag == 1) {
-							int.TryParse(Strings.Replace(txt24年月To.Text.Trim(), "/", "", 1, -1, CompareMethod.Binary), out strWORK2);
+							int.TryParse(Strings.Replace(txt24年月To.Text.Trim(), "/", "", 1, -1, CompareMethod.Binary), out intWORK2);
 						}
 						else {
-							int.TryParse(Strings.Replace(txt24年月From.Text.Trim(), "/", "", 1, -1, CompareMethod.Binary), out strWORK2);
+							int.TryParse(Strings.Replace(txt24年月From.Text.Trim(), "/", "", 1, -1, CompareMethod.Binary), out intWORK2);
 						}
 
 						ModMT0214_Main.g日付管理.mint期首 = ModMT0214_Main.gobjSystm.mudtSYSTM[0].mintHAJIME;
 						ModMT0214_Main.g日付管理.mint締日 = ModMT0214_Main.gobjSystm.mudtSYSTM[0].mintSIME;
-						ModMT0214_Main.g日付管理.mintStart年月度 = strWORK1;
-						ModMT0214_Main.g日付管理.mintEnd年月度 = strWORK2;
+						ModMT0214_Main.g日付管理.mintStart年月度 = intWORK1;
+						ModMT0214_Main.g日付管理.mintEnd年月度 = intWORK2;
 						if (ModMT0214_Main.g日付管理.Fnc年月範囲取得()) {
 							txt1日付From.Text = Strings.Format(ModMT0214_Main.g日付管理.mintStart年日付, "0000/00/00");
 							txt1日付To.Text = Strings.Format(ModMT0214_Main.g日付管理.mintEnd年日付, "0000/00/00");
@@ -390,13 +390,13 @@ namespace MT0214
 				ModMT0214_Main.gobjSystm.mudtSYSTM = new clsSYSTM.mclsSYSTM.Data[1];
 				ModMT0214_Main.gobjSystm.mudtSYSTM[0].mintKAISYA = ModMT0214_Main.gintIni会社;
 				if (ModMT0214_Main.gobjSystm.fncシステム_get()) {
-					int strWORK1, strWORK2;
-					int.TryParse(Strings.Replace(txt24年月From.Text.Trim(), "/", "", 1, -1, CompareMethod.Binary), out strWORK1);
-					int.TryParse(Strings.Replace(txt24年月To.Text.Trim(), "/", "", 1, -1, CompareMethod.Binary), out strWORK2);
+					int intWORK1, intWORK2;
+					int.TryParse(Strings.Replace(txt24年月From.Text.Trim(), "/", "", 1, -1, CompareMethod.Binary), out intWORK1);
+					int.TryParse(Strings.Replace(txt24年月To.Text.Trim(), "/", "", 1, -1, CompareMethod.Binary), out intWORK2);
 					ModMT0214_Main.g日付管理.mint期首 = ModMT0214_Main.gobjSystm.mudtSYSTM[0].mintHAJIME;
 					ModMT0214_Main.g日付管理.mint締日 = ModMT0214_Main.gobjSystm.mudtSYSTM[0].mintSIME;
-					ModMT0214_Main.g日付管理.mintStart年月度 = strWORK1;
-					ModMT0214_Main.g日付管理.mintEnd年月度 = strWORK2;
+					ModMT0214_Main.g日付管理.mintStart年月度 = intWORK1;
+					ModMT0214_Main.g日付管理.mintEnd年月度 = intWORK2;
 					if (ModMT0214_Main.g日付管理.Fnc年月範囲取得()) {
 						txt1日付From.Text = Strings.Format(ModMT0214_Main.g日付管理.mintStart年日付, "0000/00/00");
 						txt1日付To.Text = Strings.Format(ModMT0214_Main.g日付管理.mintEnd年日付, "0000/00/00");

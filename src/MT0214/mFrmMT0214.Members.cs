@@ -166,7 +166,7 @@ namespace MT0214
 			{
 				if (ModMT0214_Main.gudt項目Data[intCnt].mintFlag != 1) continue;
 
-				if (fncGetTable(intCnt, ref ModMT0214_Main.gdtbTale) == intCalender)
+				if (fncGetTable(intCnt, ref ModMT0214_Main.gdtbTable) == intCalender)
 				{
 					string strDate = intCnt == C_年月 ? Strings.Format(ModMT0214_Main.gintSTART_Date / 100, "0000/00") : Strings.Format(ModMT0214_Main.gintSTART_Date, "0000/00/00");
 					cntTextBox[intCnt].Text = strDate;
@@ -205,9 +205,9 @@ namespace MT0214
 		{
 			udt_cboS[intcboNo].Items.Clear();
 			udt_cboE[intcboNo].Items.Clear();
-			if (fncGetTable(intKey, ref ModMT0214_Main.gdtbTale) == intTable)
+			if (fncGetTable(intKey, ref ModMT0214_Main.gdtbTable) == intTable)
 			{
-				foreach (DataRow row in ModMT0214_Main.gdtbTale.Rows)
+				foreach (DataRow row in ModMT0214_Main.gdtbTable.Rows)
 				{
 					string strItem = Convert.ToString(row["CD"]) + " " + Convert.ToString(row["NM"]);
 					udt_cboS[intcboNo].Items.Add(strItem);
@@ -240,7 +240,7 @@ namespace MT0214
 
 			int intNo = fncChangeTagNo(Convert.ToInt32(((Control)sender).Tag));
 			int intItem = intNo > C_ダミー3 ? intNo - C_ダミー3 : intNo;
-			if (fncGetTable(intItem, ref ModMT0214_Main.gdtbTale) == intCalender)
+			if (fncGetTable(intItem, ref ModMT0214_Main.gdtbTable) == intCalender)
 			{
 				subHomeCalender();
 			}
@@ -286,15 +286,15 @@ namespace MT0214
 				//範囲チェック
 				if (string.CompareOrdinal(txt20伝票番号From.Text, txt20伝票番号To.Text) > 0)
 				{
-					clsCommDB.mclsCommDB gobjWork = ModMT0214_Main.gobjCommDB;
-					if (gobjWork.FncGET_MSG(16, 16))
+					clsCommDB.mclsCommDB objWork = ModMT0214_Main.gobjCommDB;
+					if (objWork.FncGET_MSG(16, 16))
 					{
-						CntFP.mcntFPstrMsg = gobjWork.mstrMsg_1;
+						CntFP.mcntFPstrMsg = objWork.mstrMsg_1;
 					}
 					CntFP.cntsubFP_Disp(5);
 					txt20伝票番号To.Focus();
 					mblnERR_On = true;
-					gobjWork = null;
+					objWork = null;
 				}
 				else
 				{

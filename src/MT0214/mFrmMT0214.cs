@@ -29,13 +29,13 @@ namespace MT0214
                 {
                     //エラーメッセージなどがセットされていた場合
                     //メッセージ取得
-                    var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+                    var objCom = ModMT0214_Main.gobjCommDB;
 
-                    if (CS0014LOGIC_MSG.FncGET_MSG(17, 17) == true)
+                    if (objCom.FncGET_MSG(17, 17) == true)
                     {
-                        this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
+                        this.CntFP.mcntFPstrMsg = objCom.mstrMsg_1;
                     }
-                    CS0014LOGIC_MSG = null;
+                    objCom = null;
                     this.CntFP.cntsubFP_Disp(5);
                 }
                 else
@@ -74,13 +74,13 @@ namespace MT0214
                 {
                     //エラーメッセージなどがセットされていた場合
                     //メッセージ取得
-                    var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+                    var objCom = ModMT0214_Main.gobjCommDB;
 
-                    if (CS0014LOGIC_MSG.FncGET_MSG(17, 17) == true)
+                    if (objCom.FncGET_MSG(17, 17) == true)
                     {
-                        this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
+                        this.CntFP.mcntFPstrMsg = objCom.mstrMsg_1;
                     }
-                    CS0014LOGIC_MSG = null;
+                    objCom = null;
                     this.CntFP.cntsubFP_Disp(5);
                 }
                 else
@@ -119,13 +119,13 @@ namespace MT0214
                 {
                     //エラーメッセージなどがセットされていた場合
                     //メッセージ取得
-                    var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+                    var objCom = ModMT0214_Main.gobjCommDB;
 
-                    if (CS0014LOGIC_MSG.FncGET_MSG(17, 17) == true)
+                    if (objCom.FncGET_MSG(17, 17) == true)
                     {
-                        this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
+                        this.CntFP.mcntFPstrMsg = objCom.mstrMsg_1;
                     }
-                    CS0014LOGIC_MSG = null;
+                    objCom = null;
                     this.CntFP.cntsubFP_Disp(5);
                 }
                 else
@@ -150,18 +150,18 @@ namespace MT0214
                     subSearch_Syori();
                     if (mdecRec_Cnt > 0)
                     {
-                        var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+                        var objCom = ModMT0214_Main.gobjCommDB;
 
-                        if (CS0014LOGIC_MSG.FncGET_MSG(28, 28) == true)
+                        if (objCom.FncGET_MSG(28, 28) == true)
                         {
-                            this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
+                            this.CntFP.mcntFPstrMsg = objCom.mstrMsg_1;
                         }
-                        CS0014LOGIC_MSG = null;
+                        objCom = null;
                         this.CntFP.cntsubFP_Disp(5);
 
-                        int iPDF;
-                        iPDF = subPDFFile_Out();
-                        if (iPDF == 0)
+                        int intPDF;
+                        intPDF = fncPDFFile_Out();
+                        if (intPDF == 0)
                         {
                             ModMT0214_Main.gintPrintType = 3;
                             //報告書印刷＆閉じる
@@ -173,10 +173,10 @@ namespace MT0214
                     else
                     {
                         //対象データが無い場合
-                        var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+                        var objCom = ModMT0214_Main.gobjCommDB;
                         this.CntFP.mcntFPstrMsg = "";
 
-                        CS0014LOGIC_MSG = null;
+                        objCom = null;
                         this.CntFP.cntsubFP_Disp(5);
                     }
                 }
@@ -186,13 +186,13 @@ namespace MT0214
                 {
                     //エラーメッセージなどがセットされていた場合
                     //メッセージ取得
-                    var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+                    var objCom = ModMT0214_Main.gobjCommDB;
 
-                    if (CS0014LOGIC_MSG.FncGET_MSG(17, 17) == true)
+                    if (objCom.FncGET_MSG(17, 17) == true)
                     {
-                        this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
+                        this.CntFP.mcntFPstrMsg = objCom.mstrMsg_1;
                     }
-                    CS0014LOGIC_MSG = null;
+                    objCom = null;
                     this.CntFP.cntsubFP_Disp(5);
                 }
                 else
@@ -234,14 +234,14 @@ namespace MT0214
 		
 		private void subSearch_Syori()
 		{
-			if (fcGet_Exec() == true) {
+			if (fncGet_Exec() == true) {
 				subChangeState(1);
 			} else {
 				mdecRec_Cnt = 0;
 			}
 		}
 		
-		private int subPDFFile_Out()
+		private int fncPDFFile_Out()
 		{
 			//PDF書出し処理
 			ModMT0214_Main.gobjCommDB.mstrCSV_Write_Title = Strings.Replace(ModMT0214_Main.gHeaderTitle, "　", "", 1, -1, CompareMethod.Binary) + "ＰＤＦ書出し";
@@ -256,47 +256,47 @@ namespace MT0214
 			
 			if (intChk == 0) {
 				
-				var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+				var objCom = ModMT0214_Main.gobjCommDB;
 
-				if (CS0014LOGIC_MSG.FncGET_MSG(29, 29) == true)
+				if (objCom.FncGET_MSG(29, 29) == true)
 				{
-					this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
+					this.CntFP.mcntFPstrMsg = objCom.mstrMsg_1;
 				}
-				CS0014LOGIC_MSG = null;
+				objCom = null;
 				this.CntFP.cntsubFP_Disp(5);
 			} else if (intChk == 1) {
-				var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+				var objCom = ModMT0214_Main.gobjCommDB;
 
-				if (CS0014LOGIC_MSG.FncGET_MSG(21, 21) == true)
+				if (objCom.FncGET_MSG(21, 21) == true)
 				{
-					this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
+					this.CntFP.mcntFPstrMsg = objCom.mstrMsg_1;
 				}
 				this.CntFP.cntsubFP_Disp(5);
-				CS0014LOGIC_MSG = null;
+				objCom = null;
 			} else if (intChk == 2) {
-				var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+				var objCom = ModMT0214_Main.gobjCommDB;
 
-				if (CS0014LOGIC_MSG.FncGET_MSG(23, 23) == true)
+				if (objCom.FncGET_MSG(23, 23) == true)
 				{
-					this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
+					this.CntFP.mcntFPstrMsg = objCom.mstrMsg_1;
 				}
 				this.CntFP.cntsubFP_Disp(5);
-				CS0014LOGIC_MSG = null;
+				objCom = null;
 			} else {
-				var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+				var objCom = ModMT0214_Main.gobjCommDB;
 
-				if (CS0014LOGIC_MSG.FncGET_MSG(20, 20) == true)
+				if (objCom.FncGET_MSG(20, 20) == true)
 				{
-					this.CntFP.mcntFPstrMsg = CS0014LOGIC_MSG.mstrMsg_1;
+					this.CntFP.mcntFPstrMsg = objCom.mstrMsg_1;
 				}
 				this.CntFP.cntsubFP_Disp(5);
-				CS0014LOGIC_MSG = null;
+				objCom = null;
 			}
 			return intChk;
 		}
 		
 		
-		private bool fcGet_Exec()
+		private bool fncGet_Exec()
 		{
 			//** データ取得 **
 			mdecRec_Cnt = 0;
@@ -306,7 +306,7 @@ namespace MT0214
 			
 			//** 検索条件セット **
 			object objFrmGetData = ModMT0214_Main.gFrmモニター明細;
-			int lngRow = 0;
+			int intRow = 0;
 			int i = 0;
 			
 			Frmモニター明細.mFrmモニター明細 wobjDB = (Frmモニター明細.mFrmモニター明細)objFrmGetData;
@@ -353,10 +353,10 @@ namespace MT0214
 			}
 
             sub検索条件設定();
-            for (lngRow = 2; lngRow <= 60; lngRow++)
+            for (intRow = 2; intRow <= 60; intRow++)
             {
-				ModMT0214_Main.gpara取得M[lngRow].blnGetFlag = true;
-				ModMT0214_Main.gpara取得T[lngRow].blnGetFlag = false;
+				ModMT0214_Main.gpara取得M[intRow].blnGetFlag = true;
+				ModMT0214_Main.gpara取得T[intRow].blnGetFlag = false;
 			}
 			
 			//** 検索条件Set **
@@ -387,13 +387,13 @@ namespace MT0214
                     {
 						
 						//対象データがありません
-						var CS0014LOGIC_MSG = ModMT0214_Main.gobjCommDB;
+						var objCom = ModMT0214_Main.gobjCommDB;
 
-                        if (CS0014LOGIC_MSG.FncGET_MSG(15, 15) == true)
+                        if (objCom.FncGET_MSG(15, 15) == true)
                         {
-							Interaction.MsgBox(CS0014LOGIC_MSG.mstrMsg_1, MsgBoxStyle.OkOnly, null);
+							Interaction.MsgBox(objCom.mstrMsg_1, MsgBoxStyle.OkOnly, null);
 						}
-						CS0014LOGIC_MSG = null;
+						objCom = null;
 						mTxtBox.Focus();
 						return false;
 					}
