@@ -148,12 +148,11 @@ namespace MT0214
         {
             if (intMode == 0)
             {
-                var _with1 = mclMCalenderFrom;
-                _with1.Visible = true;
-                _with1.Enabled = true;
-                _with1.SetBounds(C_CalendarX_From, ModMT0214_Main.gudt項目Data[intIndex].mintPosY, C_CalendarWidth, C_CalendarHeight);
-                _with1.BringToFront();
-                _with1.Focus();
+                mclMCalenderFrom.Visible = true;
+                mclMCalenderFrom.Enabled = true;
+                mclMCalenderFrom.SetBounds(C_CalendarX_From, ModMT0214_Main.gudt項目Data[intIndex].mintPosY, C_CalendarWidth, C_CalendarHeight);
+                mclMCalenderFrom.BringToFront();
+                mclMCalenderFrom.Focus();
             }
             else
             {
@@ -162,12 +161,11 @@ namespace MT0214
                 {
                     ModMT0214_Main.gudt項目Data[intIndex].mintPosY = ModMT0214_Main.gudt項目Data[intIndex - C_ダミー3].mintPosY;
                 }
-                var _with2 = mclMCalenderTo;
-                _with2.Visible = true;
-                _with2.Enabled = true;
-                _with2.SetBounds(C_CalendarX_To, ModMT0214_Main.gudt項目Data[intIndex].mintPosY + 6, C_CalendarWidth, C_CalendarHeight);
-                _with2.BringToFront();
-                _with2.Focus();
+                mclMCalenderTo.Visible = true;
+                mclMCalenderTo.Enabled = true;
+                mclMCalenderTo.SetBounds(C_CalendarX_To, ModMT0214_Main.gudt項目Data[intIndex].mintPosY + 6, C_CalendarWidth, C_CalendarHeight);
+                mclMCalenderTo.BringToFront();
+                mclMCalenderTo.Focus();
             }
         }
         #endregion
@@ -192,19 +190,18 @@ namespace MT0214
             }
             if (intMode == 0)
             {
-                var _with3 = mclMCalenderFrom;
-                _with3.Visible = false;
-                _with3.Enabled = false;
+                mclMCalenderFrom.Visible = false;
+                mclMCalenderFrom.Enabled = false;
 
                 if (mintkey == C_年月)
                 {
-                    cntTextBox[mintkey].Text = Strings.Format(_with3.SelectionEnd, "yyyy/MM");
+                    cntTextBox[mintkey].Text = Strings.Format(mclMCalenderFrom.SelectionEnd, "yyyy/MM");
                     sub修正(cntTextBox[mintkey].Text);
                 }
                 else
                 {
                     // ↓↓***** 20110110 カーソル不具合修正 ADD  START *****↓↓
-                    cntTextBox[mintkey].Text = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(_with3.SelectionEnd);
+                    cntTextBox[mintkey].Text = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(mclMCalenderFrom.SelectionEnd);
                     // ↑↑***** 20110110 カーソル不具合修正 ADD  END   *****↑↑
                 }
                 //カレンダーがタブオーダーで下になってしまうのでセット
@@ -212,13 +209,12 @@ namespace MT0214
             }
             else
             {
-                var _with4 = mclMCalenderTo;
-                _with4.Visible = false;
-                _with4.Enabled = false;
+                mclMCalenderTo.Visible = false;
+                mclMCalenderTo.Enabled = false;
                 //ダブルクリック・Homeキーからは mintkey が既に To の番号 (31～60)
                 int intTo = mintkey > C_ダミー3 ? mintkey : mintkey + C_ダミー3;
                 // ↓↓***** 20110110 カーソル不具合修正 ADD  START *****↓↓
-                cntTextBox[intTo].Text = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(_with4.SelectionEnd);
+                cntTextBox[intTo].Text = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(mclMCalenderTo.SelectionEnd);
                 // ↑↑***** 20110110 カーソル不具合修正 ADD  END   *****↑↑
                 //カレンダーがタブオーダーで下になってしまうのでセット
                 this.SelectNextControl(cntTextBox[intTo], true, true, true, true);
@@ -228,17 +224,14 @@ namespace MT0214
         #region fncChangeTagNo
         private int fncChangeTagNo(int intTAG)
         {
-            int functionReturnValue;
             if (intTAG % 2 == 0)
             {
-                functionReturnValue = (int)System.Math.Round((intTAG / 2m + 30));
+                return intTAG / 2 + C_ダミー3;
             }
             else
             {
-                functionReturnValue = (int)System.Math.Round((((decimal)intTAG - 1) / 2m + 1));
+                return (intTAG - 1) / 2 + 1;
             }
-
-            return functionReturnValue;
 
         }
         #endregion
@@ -249,8 +242,8 @@ namespace MT0214
             ModMT0214_Main.gdbtMain.Clear();
             // ''主キー定義
             DataColumn[] subKey = new DataColumn[2];
-            subKey[0] = ModMT0214_Main.gdbtMain.Columns.Add("TENPO", Type.GetType("System.Int32"));
-            subKey[1] = ModMT0214_Main.gdbtMain.Columns.Add("SIIRE", Type.GetType("System.Int32"));
+            subKey[0] = ModMT0214_Main.gdbtMain.Columns.Add("TENPO", typeof(int));
+            subKey[1] = ModMT0214_Main.gdbtMain.Columns.Add("SIIRE", typeof(int));
             ModMT0214_Main.gdbtMain.Columns["TENPO"].DefaultValue = 0;
             ModMT0214_Main.gdbtMain.Columns["SIIRE"].DefaultValue = 0;
             ModMT0214_Main.gdbtMain.PrimaryKey = subKey;
@@ -285,7 +278,6 @@ namespace MT0214
         {
 
             DataColumn[] subKey;
-            string strMode = "";
 
             subKey = new DataColumn[1];
 
@@ -305,7 +297,6 @@ namespace MT0214
         {
 
             DataColumn[] subKey;
-            string strMode = "";
 
             subKey = new DataColumn[1];
 
@@ -325,7 +316,6 @@ namespace MT0214
         {
 
             DataColumn[] subKey;
-            string strMode = "";
 
             subKey = new DataColumn[1];
 
@@ -344,7 +334,6 @@ namespace MT0214
         {
 
             DataColumn[] subKey;
-            string strMode = "";
 
             subKey = new DataColumn[1];
 
@@ -363,7 +352,6 @@ namespace MT0214
         {
 
             DataColumn[] subKey;
-            string strMode = "";
 
             subKey = new DataColumn[1];
 
@@ -382,7 +370,6 @@ namespace MT0214
         {
 
             DataColumn[] subKey;
-            string strMode = "";
 
             subKey = new DataColumn[1];
 
@@ -401,7 +388,6 @@ namespace MT0214
         {
 
             DataColumn[] subKey;
-            string strMode = "";
 
             subKey = new DataColumn[1];
 
@@ -420,7 +406,6 @@ namespace MT0214
         {
 
             DataColumn[] subKey;
-            string strMode = "";
 
             subKey = new DataColumn[1];
 
@@ -444,7 +429,6 @@ namespace MT0214
         {
 
             DataColumn[] subKey;
-            string strMode = "";
 
             subKey = new DataColumn[2];
 
@@ -466,7 +450,6 @@ namespace MT0214
         {
 
             DataColumn[] subKey;
-            string strMode = "";
 
             subKey = new DataColumn[2];
 
@@ -538,8 +521,7 @@ namespace MT0214
 
             if (rowFind == null)
             {
-                bool B = ModMT0214_Main.gobjCommDB.FncGET_MSG(87, 87);
-                if (B == true)
+                if (ModMT0214_Main.gobjCommDB.FncGET_MSG(87, 87))
                 {
                     ModMT0214_Main.gItemData.strTenpoNM = ModMT0214_Main.gobjCommDB.mstrMsg_1;
                 }
@@ -591,17 +573,17 @@ namespace MT0214
             ModMT0214_Main.gobjSiire.mudtSIIRE = new clsSIIRE.mclsSIIRE.Data[1];
 
 
-            clsSIIRE.mclsSIIRE with_1 = ModMT0214_Main.gobjSiire;
-            with_1.mudtSIIRE[0].mintKAISYA = ModMT0214_Main.gintIni会社;
+            clsSIIRE.mclsSIIRE objSiire = ModMT0214_Main.gobjSiire;
+            objSiire.mudtSIIRE[0].mintKAISYA = ModMT0214_Main.gintIni会社;
 
-            with_1.mudtSIIRE[0].mintCD = intCD;
+            objSiire.mudtSIIRE[0].mintCD = intCD;
 
             blnRtnCode = ModMT0214_Main.gobjSiire.fnc仕入先_get();
             if (blnRtnCode == true)
             {
-                ModMT0214_Main.gItemData.strSiireNM = with_1.mudtSIIRE[0].mstrNM;
-                ModMT0214_Main.gItemData.intEOSTESU1 = with_1.mudtSIIRE[0].mintEOSTESU1;
-                ModMT0214_Main.gItemData.decEOSTESU2 = with_1.mudtSIIRE[0].mdecEOSTESU2;
+                ModMT0214_Main.gItemData.strSiireNM = objSiire.mudtSIIRE[0].mstrNM;
+                ModMT0214_Main.gItemData.intEOSTESU1 = objSiire.mudtSIIRE[0].mintEOSTESU1;
+                ModMT0214_Main.gItemData.decEOSTESU2 = objSiire.mudtSIIRE[0].mdecEOSTESU2;
 
             }
             else
@@ -610,8 +592,7 @@ namespace MT0214
                 ModMT0214_Main.gItemData.intEOSTESU1 = 0;
                 ModMT0214_Main.gItemData.decEOSTESU2 = 0;
 
-                bool B = ModMT0214_Main.gobjCommDB.FncGET_MSG(87, 87);
-                if (B == true)
+                if (ModMT0214_Main.gobjCommDB.FncGET_MSG(87, 87))
                 {
                     ModMT0214_Main.gItemData.strSiireNM = ModMT0214_Main.gobjCommDB.mstrMsg_1;
                 }
@@ -679,11 +660,11 @@ namespace MT0214
             mintkey = ModMT0214_Main.gudtKey項目[intcboNo];
             if (intMode == intMode_S)
             {
-                var _with5 = udt_cboS[intcboNo];
-                intSaveLeft = _with5.Left;
-                intSaveSize = _with5.Width;
-                _with5.SetBounds(cntTextBox[intIndex].Left, _with5.Top, intSaveLeft - cntTextBox[intIndex].Left + _with5.Size.Width, _with5.Height);
-                _with5.MaxDropDownItems = 10;
+                var cboS = udt_cboS[intcboNo];
+                intSaveLeft = cboS.Left;
+                intSaveSize = cboS.Width;
+                cboS.SetBounds(cntTextBox[intIndex].Left, cboS.Top, intSaveLeft - cntTextBox[intIndex].Left + cboS.Size.Width, cboS.Height);
+                cboS.MaxDropDownItems = 10;
 
                 if (fncGetTable(intIndex, ref ModMT0214_Main.gdtbTable) == intCalender)
                 {
@@ -692,11 +673,11 @@ namespace MT0214
             }
             else
             {
-                var _with6 = udt_cboE[intcboNo];
-                intSaveLeft = _with6.Left;
-                intSaveSize = _with6.Width;
-                _with6.SetBounds(cntTextBox[intIndex + C_ダミー3].Left, _with6.Top, intSaveLeft - cntTextBox[intIndex + C_ダミー3].Left + _with6.Size.Width, _with6.Height);
-                _with6.MaxDropDownItems = 10;
+                var cboE = udt_cboE[intcboNo];
+                intSaveLeft = cboE.Left;
+                intSaveSize = cboE.Width;
+                cboE.SetBounds(cntTextBox[intIndex + C_ダミー3].Left, cboE.Top, intSaveLeft - cntTextBox[intIndex + C_ダミー3].Left + cboE.Size.Width, cboE.Height);
+                cboE.MaxDropDownItems = 10;
 
                 if (fncGetTable(intIndex, ref ModMT0214_Main.gdtbTable) == intCalender)
                 {
@@ -726,15 +707,15 @@ namespace MT0214
 
             if (intMode == intMode_S)
             {
-                var _with7 = udt_cboS[intcboNo];
-                _with7.SetBounds(intSaveLeft, _with7.Top, intSaveSize, _with7.Height);
-                _with7.Refresh();
+                var cboS = udt_cboS[intcboNo];
+                cboS.SetBounds(intSaveLeft, cboS.Top, intSaveSize, cboS.Height);
+                cboS.Refresh();
             }
             else
             {
-                var _with8 = udt_cboE[intcboNo];
-                _with8.SetBounds(intSaveLeft, _with8.Top, intSaveSize, _with8.Height);
-                _with8.Refresh();
+                var cboE = udt_cboE[intcboNo];
+                cboE.SetBounds(intSaveLeft, cboE.Top, intSaveSize, cboE.Height);
+                cboE.Refresh();
             }
         }
         #endregion
@@ -831,7 +812,7 @@ namespace MT0214
             int intKens = 0;
             //奇数カウント用
             // ↓↓***** 2011/11/17 課題No72対応 ADD START *****↓↓
-            for (intCnt = 1; intCnt <= (int)System.Math.Round(mintMax_項目 / 2m); intCnt++)
+            for (intCnt = 1; intCnt <= mintMax_項目 / 2; intCnt++)
             // ↑↑***** 2011/11/17 課題No72対応 ADD START *****↑↑
             {
                 if (ModMT0214_Main.gudt項目Data[intCnt].mintFlag == 1)
@@ -863,7 +844,7 @@ namespace MT0214
             {
                 return;
             }
-            var _with9 = ModMT0214_Main.gudt項目Data;
+            var udt項目Data = ModMT0214_Main.gudt項目Data;
             for (intCnt = 1; intCnt <= intFlag_Count; intCnt++)
             {
                 intKey = ModMT0214_Main.gudtKey項目[intCnt];
@@ -872,14 +853,14 @@ namespace MT0214
                 //追加想定で配列対応
 
 
-                var _with10 = udt_cboS[intCnt];
-                _with10.Width = C_Width;
-                _with10.Left = _with9[intKey].mintPosX + C_Left_cboS;
-                _with10.Top = _with9[intKey].mintPosY;
-                var _with11 = udt_cboE[intCnt];
-                _with11.Width = C_Width;
-                _with11.Left = _with9[intKey].mintPosX + C_Left_cboE;
-                _with11.Top = _with9[intKey].mintPosY;
+                var cboS = udt_cboS[intCnt];
+                cboS.Width = C_Width;
+                cboS.Left = udt項目Data[intKey].mintPosX + C_Left_cboS;
+                cboS.Top = udt項目Data[intKey].mintPosY;
+                var cboE = udt_cboE[intCnt];
+                cboE.Width = C_Width;
+                cboE.Left = udt項目Data[intKey].mintPosX + C_Left_cboE;
+                cboE.Top = udt項目Data[intKey].mintPosY;
 
                 subSetSource(intKey, intCnt);
                 //20110110 項目配置の変更。鉛筆部を見にくくなるので、寄せないで右側にコンボボタンを配置します。

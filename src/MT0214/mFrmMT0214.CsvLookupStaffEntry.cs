@@ -42,7 +42,6 @@ namespace MT0214
 		//ＣＳＶ書出し
 		private void subＣＳＶ書出処理()
 		{
-			string strFileName;
 			int intStatus;
 
 			clsCommDB.mclsCommDB objWork = ModMT0214_Main.gobjCommDB;
@@ -67,7 +66,6 @@ namespace MT0214
 			ModMT0214_Main.gobjCommDB.mstrCSV_Write_Filter_Chk = ".CSV";
 			ModMT0214_Main.gobjCommDB.pfcCSV_Write_Main();
 
-			strFileName = ModMT0214_Main.gobjCommDB.mstrCSV_Write_File_Name;
 			intStatus = ModMT0214_Main.gobjCommDB.mintCSV_Write_Status;
 
 			if (intStatus == 0)
@@ -194,7 +192,7 @@ namespace MT0214
 
 			foreach (DataRow row in ModMT0214_Main.gdbtMain.Rows)
 			{
-				intCount = checked(intCount + 1);
+				intCount = intCount + 1;
 				CntFP.mcntFPintPbar[1] = intCount;
 				CntFP.cntsubFP_Disp(6);
 

@@ -159,9 +159,7 @@ namespace MT0214
                         objCom = null;
                         this.CntFP.cntsubFP_Disp(5);
 
-                        int intPDF;
-                        intPDF = fncPDFFile_Out();
-                        if (intPDF == 0)
+                        if (fncPDFFile_Out() == 0)
                         {
                             ModMT0214_Main.gintPrintType = 3;
                             //報告書印刷＆閉じる
@@ -173,10 +171,7 @@ namespace MT0214
                     else
                     {
                         //対象データが無い場合
-                        var objCom = ModMT0214_Main.gobjCommDB;
                         this.CntFP.mcntFPstrMsg = "";
-
-                        objCom = null;
                         this.CntFP.cntsubFP_Disp(5);
                     }
                 }
@@ -229,7 +224,6 @@ namespace MT0214
                     }
                 }
             }
-			e = 0;
 		}
 		
 		private void subSearch_Syori()
@@ -251,7 +245,6 @@ namespace MT0214
 			ModMT0214_Main.gobjCommDB.mstrCSV_Write_Filter_Chk = ".PDF";
 			ModMT0214_Main.gobjCommDB.pfcCSV_Write_Main();
 			
-			string strFName = ModMT0214_Main.gobjCommDB.mstrCSV_Write_File_Name;
 			int intChk = ModMT0214_Main.gobjCommDB.mintCSV_Write_Status;
 			
 			if (intChk == 0) {
@@ -305,11 +298,10 @@ namespace MT0214
 			ModMT0214_Main.gdbtMain.Clear();
 			
 			//** 検索条件セット **
-			object objFrmGetData = ModMT0214_Main.gFrmモニター明細;
 			int intRow = 0;
 			int i = 0;
 			
-			Frmモニター明細.mFrmモニター明細 wobjDB = (Frmモニター明細.mFrmモニター明細)objFrmGetData;
+			Frmモニター明細.mFrmモニター明細 wobjDB = ModMT0214_Main.gFrmモニター明細;
 			
 			wobjDB.subPara_new();
 			ModMT0214_Main.gPara基本 = wobjDB.gPara基本;
@@ -324,7 +316,7 @@ namespace MT0214
 			wobjDB.gblnSort = false;
 			
 			//ソート順セット
-			for (i = 1; i <= checked((int)Math.Round(((double)mintMax_項目) / 2)); i++) {
+			for (i = 1; i <= mintMax_項目 / 2; i++) {
 				ModMT0214_Main.gPara基本[i].intOrderBy = ModMT0214_Main.gudt項目Data[i].mintOrder;
 			}
 			if (ModMT0214_Main.gintRbnFlag == 1) 
@@ -368,22 +360,22 @@ namespace MT0214
 			wobjDB.ShowDialog();
 			ModMT0214_Main.gDBTableM = wobjDB.gdtbOutTableM;
 			ModMT0214_Main.gDBTableT = wobjDB.gdtbOutTableT;
-			mdecRec_Cnt_M = new decimal(wobjDB.gintRowCoM);
-			mdecRec_Cnt_T = new decimal(wobjDB.gintRowCoT);
-			mdecRec_Cnt = new decimal(checked(wobjDB.gintRowCoM + wobjDB.gintRowCoT));
+			mdecRec_Cnt_M = wobjDB.gintRowCoM;
+			mdecRec_Cnt_T = wobjDB.gintRowCoT;
+			mdecRec_Cnt = wobjDB.gintRowCoM + wobjDB.gintRowCoT;
 			
 			//Mデータへ
 			subdtbData_To_dtbMain_Syori();
 			
-			mdecRec_Cnt_M = new decimal(ModMT0214_Main.gdbtMain.Rows.Count);
+			mdecRec_Cnt_M = ModMT0214_Main.gdbtMain.Rows.Count;
 			
 			wobjDB = null;
 			
 			this.Refresh();
 
-            if (decimal.Compare(mdecRec_Cnt_M, 0) >= 0)
+            if (mdecRec_Cnt_M >= 0)
             {
-                if ((decimal.Compare(mdecRec_Cnt_M, 0) == 0))
+                if (mdecRec_Cnt_M == 0)
                     {
 						
 						//対象データがありません
