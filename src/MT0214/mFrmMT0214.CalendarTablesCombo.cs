@@ -67,7 +67,7 @@ namespace MT0214
             }
             else if (cntTextBox[C_年月].Focused)
             {
-                subCalender_show(intMode_S, 1, 24);
+                subCalender_show(intMode_S, 1, C_年月);
                 mintkey = C_年月;
             }
             else if (cntTextBox[C_伝票日付].Focused)
@@ -92,7 +92,7 @@ namespace MT0214
             }
             else if (cntTextBox[54].Focused)
             {
-                subCalender_show(intMode_E, 1, 24);
+                subCalender_show(intMode_E, 1, C_年月);
                 mintkey = 54;
             }
             else if (cntTextBox[55].Focused)
@@ -127,7 +127,7 @@ namespace MT0214
                 case C_年月:
                 case C_伝票日付:
                 case C_入荷日付:
-                case 27:
+                case C_発注日付:
                     subCalender_show(intMode_S, 0, intIndex);
                     break;
 
@@ -146,7 +146,7 @@ namespace MT0214
         #region subCalender_show
         private void subCalender_show(int intMode, int intcboNo, int intIndex)
         {
-            if (intMode == 0)
+            if (intMode == intMode_S)
             {
                 mclMCalenderFrom.Visible = true;
                 mclMCalenderFrom.Enabled = true;
@@ -188,7 +188,7 @@ namespace MT0214
             {
                 intIndex = mintkey;
             }
-            if (intMode == 0)
+            if (intMode == intMode_S)
             {
                 mclMCalenderFrom.Visible = false;
                 mclMCalenderFrom.Enabled = false;
@@ -728,26 +728,26 @@ namespace MT0214
                 case 1:
                     //SJK_YMD:年月日
                     return intCalender;
-                case 24:
+                case C_年月:
                     //JIGETSU:時限月
                     return intCalender;
 
-                case 25:
+                case C_伝票日付:
                     //SJK_YMD:年月日
                     return intCalender;
 
-                case 26:
+                case C_入荷日付:
                     //NYUKA_YMD:年月日
                     return intCalender;
 
-                case 27:
+                case C_発注日付:
                     //HACYU_YMD:年月日
                     return intCalender;
 
                 case 2:
                     return intNothing;
                 case 3:
-                case 23:
+                case C_移動先店舗:
                     dtbTable = ModMT0214_Main.gdtbTenpo;
                     return intTable;
                 case 4:
@@ -770,30 +770,30 @@ namespace MT0214
                 case 9:
                     dtbTable = ModMT0214_Main.gdtbClass;
                     return intTable;
-                case 10:
+                case C_商品:
                     return intNothing;
 
-                case 11:
+                case C_担当:
                     dtbTable = ModMT0214_Main.gdtbTanto;
                     return intTable;
 
-                case 12:
+                case C_顧客:
                     return intNothing;
                 case 13:
-                case 14:
+                case C_酒級:
                 case 16:
                 case 17:
-                case 18:
-                case 19:
-                case 20:
-                case 21:
-                case 22:
+                case C_区分:
+                case C_振替区分:
+                case C_伝票番号:
+                case C_特売:
+                case C_委託:
                 case 28:
-                case 29:
-                case 30:
+                case C_ダミー2:
+                case C_ダミー3:
                     return intNothing;
 
-                case 15:
+                case C_レジ番号:
                     dtbTable = ModMT0214_Main.gdtbRegmf;
                     return intTable;
 

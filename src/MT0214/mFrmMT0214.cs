@@ -323,29 +323,29 @@ namespace MT0214
                 {
                     ModMT0214_Main.gPara基本[3].intOrderBy = 1;
                     ModMT0214_Main.gPara基本[1].intOrderBy = 2;
-                    ModMT0214_Main.gPara基本[20].intOrderBy = 3;
+                    ModMT0214_Main.gPara基本[C_伝票番号].intOrderBy = 3;
                     ModMT0214_Main.gPara基本[6].intOrderBy = 4;
 				
 			} else if (ModMT0214_Main.gintRbnFlag == 2) {
                 ModMT0214_Main.gPara基本[3].intOrderBy = 1;
                 ModMT0214_Main.gPara基本[1].intOrderBy = 2;
-                ModMT0214_Main.gPara基本[20].intOrderBy = 3;
+                ModMT0214_Main.gPara基本[C_伝票番号].intOrderBy = 3;
                 ModMT0214_Main.gPara基本[7].intOrderBy = 4;
 				
 			} else if (ModMT0214_Main.gintRbnFlag == 3) {
                 ModMT0214_Main.gPara基本[3].intOrderBy = 1;
                 ModMT0214_Main.gPara基本[1].intOrderBy = 2;
-                ModMT0214_Main.gPara基本[20].intOrderBy = 3;
+                ModMT0214_Main.gPara基本[C_伝票番号].intOrderBy = 3;
                 ModMT0214_Main.gPara基本[16].intOrderBy = 4;
             } else if (ModMT0214_Main.gintRbnFlag == 4) {
                 ModMT0214_Main.gPara基本[3].intOrderBy = 1;
                 ModMT0214_Main.gPara基本[1].intOrderBy = 2;
-                ModMT0214_Main.gPara基本[20].intOrderBy = 3;
+                ModMT0214_Main.gPara基本[C_伝票番号].intOrderBy = 3;
                 ModMT0214_Main.gPara基本[17].intOrderBy = 4;
 			}
 
             sub検索条件設定();
-            for (intRow = 2; intRow <= 60; intRow++)
+            for (intRow = 2; intRow <= mintMax_項目; intRow++)
             {
 				ModMT0214_Main.gpara取得M[intRow].blnGetFlag = true;
 				ModMT0214_Main.gpara取得T[intRow].blnGetFlag = false;
