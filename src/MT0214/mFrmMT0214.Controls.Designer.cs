@@ -510,11 +510,11 @@ namespace MT0214
 
             //画面項目定義体(XML)を読込む
             subXml_画面定義_Read();
-            //店舗マスタよりMAX期を取得
+            //店舗コンボに値をセットする
             subGetTenpoNM();
-            //DB区分マスターをセットする
+            //大分類コンボに値をセットする
             subGetDbnriNM();
-            //部門コンボに値をセットする
+            //分類コンボに値をセットする
             subGetBunriNM();
             //部門コンボに値をセットする
             subGetBumonNM();
@@ -526,7 +526,7 @@ namespace MT0214
             subGetClassNM();
             //担当者コンボに値をセットする
             subGetTantoNM();
-            //レスポンスメモコンボに値をセットする
+            //レジコンボに値をセットする
             subGetRegmfNM();
             //データテーブルを作成し、コントロールにセット
             subMainDataTable_Set();
